@@ -1,0 +1,9 @@
+namespace TraceAnalyzer
+{
+    /// <summary>
+    /// Empty class with no members; it holds no state or behaviour.
+    /// </summary>
+    class expertAnalysis
+    {
+    }
+}
