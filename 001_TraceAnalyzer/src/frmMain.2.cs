@@ -553,7 +553,7 @@ namespace TraceAnalyzer
          end = 0;
          tierDelay = 0;
          duration = 0;
-         if (turnState == packetAnalyzer.TurnState.request) {
+         if (turnState == packetAnalyzer.TurnState.Request) {
             start = appStart01;
             end = appEnd01;
             duration = appEnd01 - appStart01;
@@ -663,20 +663,7 @@ namespace TraceAnalyzer
                   // below and logged, and no row is added.
                   fi.CopyTo(currentDirectory + "/" + fi.Name);
                   System.IO.FileInfo newFI = new System.IO.FileInfo(currentDirectory + "/" + fi.Name);
-                  string fileSize = "";
-                  // Sizes use decimal units and integer division, so a file under 1000 bytes shows
-                  // "0 KB".
-                  if (newFI.Length > 1000000) {
-                     fileSize = ((int)(newFI.Length / 1000000)).ToString("N0") + " MB";
-                  }else{
-                     fileSize =((int)(newFI.Length / 1000)).ToString("N0")+ " KB";
-                  }
-                  string traceFileName;
-                  // The pattern is a regex, so "." matches any character, and every
-                  // case-insensitive match in the name is removed.
-                  traceFileName = System.Text.RegularExpressions.Regex.Replace(newFI.Name, ".pcap", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-                  string[] row = new string[] {traceFileName,fileSize};
-                  dgvTraceFiles.Rows.Add(row);
+                  string traceFileName = addTraceFileRow(newFI);
 
                   traceFilesSelectItem(traceFileName);
                }            
@@ -685,6 +672,29 @@ namespace TraceAnalyzer
                helperUtilities.writeToExceptionLog(ex, _selectTraceFile);
             }
          }
+      }
+
+      /// <summary>
+      /// Adds the trace list row of a .pcap file, name without the extension and size, and
+      /// returns the name.
+      /// </summary>
+      private string addTraceFileRow(System.IO.FileInfo newFI)
+      {
+         string fileSize = "";
+         // Sizes use decimal units and integer division, so a file under 1000 bytes shows
+         // "0 KB".
+         if (newFI.Length > 1000000) {
+            fileSize = ((int)(newFI.Length / 1000000)).ToString("N0") + " MB";
+         }else{
+            fileSize =((int)(newFI.Length / 1000)).ToString("N0")+ " KB";
+         }
+         string traceFileName;
+         // The pattern is a regex, so "." matches any character, and every
+         // case-insensitive match in the name is removed.
+         traceFileName = System.Text.RegularExpressions.Regex.Replace(newFI.Name, ".pcap", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+         string[] row = new string[] {traceFileName,fileSize};
+         dgvTraceFiles.Rows.Add(row);
+         return traceFileName;
       }
 
 

@@ -9,7 +9,6 @@ using System.Reflection;
 using System.Diagnostics;
 using System.IO;
 
-using lupinBusyBox;
 using lupinCommon;
 using ZedGraph;
 
@@ -410,6 +409,7 @@ namespace TraceAnalyzer
                 sb.AppendLine("<br><font color='Darkred'>To view network layer experts, click on the &quot;Open Trace in Wireshark&quot; button and then select the Wireshark &quot;Analyze&quot;->&quot;Expert Info Composite&quot; menu. </font>");
                 sb.AppendLine("</body></html>");
                 wbExpert.DocumentText = sb.ToString();
+                _expertReport = sb.ToString();
                 tsbHTTP.Enabled = true;
             }
             catch (Exception ex)

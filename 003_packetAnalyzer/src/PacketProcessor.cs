@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using SharpPcap;
 
 namespace packetAnalyzer
 {
@@ -101,7 +102,7 @@ namespace packetAnalyzer
             // opening then fails.
             this.preprocessTrace(traceFileName);
 
-            SharpPcap.OfflinePcapDevice device = new SharpPcap.OfflinePcapDevice(traceFileName);
+            SharpPcap.LibPcap.CaptureFileReaderDevice device = new SharpPcap.LibPcap.CaptureFileReaderDevice(traceFileName.Replace('\\', System.IO.Path.DirectorySeparatorChar));
 
             this._currentTraceFileName = traceFileName;
 
@@ -109,7 +110,8 @@ namespace packetAnalyzer
             _totalBytes = 0;
             this._totalNonIPPackets = 0;
 
-            PacketDotNet.RawPacket rawPacket;
+            RawCapture rawPacket;
+            PacketCapture capture;
             // -1 marks that no packet has been timed yet; the first parsed packet sets the start
             // time and every later delta is measured from it.
             double t0 = -1;
@@ -126,8 +128,9 @@ namespace packetAnalyzer
             
             try
             {
-                while ((rawPacket = device.GetNextPacket()) != null)
+                while (device.GetNextPacket(out capture) == GetPacketStatus.PacketRead)
                 {
+                    rawPacket = capture.GetPacket();
                     _packetNumber++;
                     // Counts every captured frame, including Raw link layer frames and ones that
                     // fail to parse, so bytes can exceed the sum of bytes handed to processPacket.
@@ -156,27 +159,27 @@ namespace packetAnalyzer
                         }
                         else
                         {
-                            PacketDotNet.Packet p = PacketDotNet.Packet.ParsePacket(rawPacket);
+                            PacketDotNet.Packet p = PacketDotNet.Packet.ParsePacket(rawPacket.LinkLayerType, rawPacket.Data);
 
                             if (t0 == -1)
                             {
-                                this._startTime = p.Timeval.Date.ToLocalTime();
-                                t0 = util.PosixTimevalToDouble(p.Timeval);
+                                this._startTime = rawPacket.Timeval.Date.ToLocalTime();
+                                t0 = util.PosixTimevalToDouble(rawPacket.Timeval);
                             }
-                            this._deltaTime = util.PosixTimevalToDouble(p.Timeval) - t0;
+                            this._deltaTime = util.PosixTimevalToDouble(rawPacket.Timeval) - t0;
 
-                            if (p.PayloadPacket is PacketDotNet.IpPacket)
+                            if (p.PayloadPacket is PacketDotNet.IPPacket)
                             {
-                                PacketDotNet.IpPacket ipPacket = PacketDotNet.IpPacket.GetEncapsulated(p);
+                                PacketDotNet.IPPacket ipPacket = p.Extract<PacketDotNet.IPPacket>();
 
                                 if (ipPacket.PayloadPacket is PacketDotNet.TcpPacket)
                                 {
-                                    PacketDotNet.TcpPacket tcp = PacketDotNet.TcpPacket.GetEncapsulated(p);
+                                    PacketDotNet.TcpPacket tcp = p.Extract<PacketDotNet.TcpPacket>();
                                     byte[] payload = new Byte[0];
                                     // PayloadData is read on both paths; when the checksum fails
                                     // and reading it throws, the payload is cut from the raw TCP
                                     // bytes after a fixed 32-byte offset instead.
-                                    if (tcp.ValidTCPChecksum)
+                                    if (tcp.ValidChecksum)
                                     {
                                         payload = tcp.PayloadData;
                                     }
@@ -193,12 +196,12 @@ namespace packetAnalyzer
                                     }
 
                                     IpInfo ipInfo = new IpInfo();
-                                    ipInfo.Ack = tcp.Ack;
-                                    ipInfo.Fin = tcp.Fin;
-                                    ipInfo.Psh = tcp.Psh;
-                                    ipInfo.Rst = tcp.Rst;
-                                    ipInfo.Syn = tcp.Syn;
-                                    ipInfo.Urg = tcp.Urg;
+                                    ipInfo.Ack = tcp.Acknowledgment;
+                                    ipInfo.Fin = tcp.Finished;
+                                    ipInfo.Psh = tcp.Push;
+                                    ipInfo.Rst = tcp.Reset;
+                                    ipInfo.Syn = tcp.Synchronize;
+                                    ipInfo.Urg = tcp.Urgent;
                                     int windowSize = 0;
                                     // A negative WindowSize is mapped back into the unsigned
                                     // 16-bit range, for example -1 becomes 65535 and -32768
@@ -213,16 +216,16 @@ namespace packetAnalyzer
                                     }
                                     ipInfo.WindowSize = windowSize;
 
-                                    this.preprocessPacket((int)PacketDotNet.IPProtocolType.TCP, ipPacket.SourceAddress.ToString(), ipPacket.DestinationAddress.ToString(), tcp.SourcePort, tcp.DestinationPort, rawPacket.Data.Length, payload, this._deltaTime, ipInfo, _packetNumber);
+                                    this.preprocessPacket((int)PacketDotNet.ProtocolType.Tcp, ipPacket.SourceAddress.ToString(), ipPacket.DestinationAddress.ToString(), tcp.SourcePort, tcp.DestinationPort, rawPacket.Data.Length, payload, this._deltaTime, ipInfo, _packetNumber);
                                 }
                                 else if (ipPacket.PayloadPacket is PacketDotNet.UdpPacket)
                                 {
-                                    PacketDotNet.UdpPacket udp = PacketDotNet.UdpPacket.GetEncapsulated(p);
-                                    this.preprocessPacket((int)PacketDotNet.IPProtocolType.UDP, ipPacket.SourceAddress.ToString(), ipPacket.DestinationAddress.ToString(), udp.SourcePort, udp.DestinationPort, rawPacket.Data.Length, udp.PayloadData, this._deltaTime, new IpInfo(), _packetNumber);
+                                    PacketDotNet.UdpPacket udp = p.Extract<PacketDotNet.UdpPacket>();
+                                    this.preprocessPacket((int)PacketDotNet.ProtocolType.Udp, ipPacket.SourceAddress.ToString(), ipPacket.DestinationAddress.ToString(), udp.SourcePort, udp.DestinationPort, rawPacket.Data.Length, udp.PayloadData, this._deltaTime, new IpInfo(), _packetNumber);
                                 }
-                                else if (ipPacket.PayloadPacket is PacketDotNet.ICMPv4Packet)
+                                else if (ipPacket.PayloadPacket is PacketDotNet.IcmpV4Packet)
                                 {
-                                    PacketDotNet.ICMPv4Packet ICMPv4 = PacketDotNet.ICMPv4Packet.GetEncapsulated(p);
+                                    PacketDotNet.IcmpV4Packet ICMPv4 = p.Extract<PacketDotNet.IcmpV4Packet>();
                                     int port = 0;
                                     IpInfo ipInfo = new IpInfo();
                                     // Echo request and reply use port 0 on both ends so all pings
@@ -230,11 +233,11 @@ namespace packetAnalyzer
                                     // ICMP type uses port -1.
                                     switch (ICMPv4.TypeCode)
                                     {
-                                        case PacketDotNet.ICMPv4TypeCodes.EchoReply:
+                                        case PacketDotNet.IcmpV4TypeCode.EchoReply:
                                             port = 0;
                                             ipInfo.ICMPEchoResponse = true;
                                             break;
-                                        case PacketDotNet.ICMPv4TypeCodes.EchoRequest:
+                                        case PacketDotNet.IcmpV4TypeCode.EchoRequest:
                                             port = 0;
                                             ipInfo.ICMPEchoRequest = true;
                                             break;
@@ -242,7 +245,7 @@ namespace packetAnalyzer
                                             port = -1;
                                             break;
                                     }
-                                    this.preprocessPacket((int)PacketDotNet.IPProtocolType.ICMP, ipPacket.SourceAddress.ToString(), ipPacket.DestinationAddress.ToString(), port, port, rawPacket.Data.Length, ICMPv4.PayloadData, this._deltaTime, ipInfo, _packetNumber);
+                                    this.preprocessPacket((int)PacketDotNet.ProtocolType.Icmp, ipPacket.SourceAddress.ToString(), ipPacket.DestinationAddress.ToString(), port, port, rawPacket.Data.Length, ICMPv4.PayloadData, this._deltaTime, ipInfo, _packetNumber);
                                 }
                             }
                             else
