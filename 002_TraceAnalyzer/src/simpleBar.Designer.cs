@@ -47,6 +47,7 @@ namespace TraceAnalyzer
             this.flpContainer.Name = "flpContainer";
             this.flpContainer.Size = new System.Drawing.Size(100, 15);
             this.flpContainer.TabIndex = 0;
+            this.flpContainer.WrapContents = false;
             // 
             // pnlSection01
             // 
