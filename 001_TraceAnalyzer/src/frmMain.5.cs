@@ -106,6 +106,9 @@ namespace TraceAnalyzer
 
         private void refreshFileList()
         {
+            // Under Mono a row raises SelectionChanged before its name is set, so the list is
+            // filled first and the selection handled once.
+            dgvTraceFiles.SelectionChanged -= dgvTraceFiles_SelectionChanged;
             dgvTraceFiles.Rows.Clear();
             string[] traceFiles = Directory.GetFiles(currentDirectory, "*.pcap");
             Array.Sort(traceFiles);
@@ -113,6 +116,8 @@ namespace TraceAnalyzer
             {
                 addTraceFileRow(new FileInfo(traceFile));
             }
+            dgvTraceFiles.SelectionChanged += dgvTraceFiles_SelectionChanged;
+            dgvTraceFiles_SelectionChanged(dgvTraceFiles, EventArgs.Empty);
         }
 
         private void updateTurnGridLayout(bool useCustomGridLayout)
