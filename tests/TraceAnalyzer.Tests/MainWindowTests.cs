@@ -235,6 +235,23 @@ namespace TraceAnalyzer.Tests
         }
 
         [Fact]
+        public void wiresharkOpensTheSelectedTrace()
+        {
+            string bin = Path.Combine(_folder, "bin");
+            string args = Path.Combine(_folder, "args.txt");
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(Path.Combine(bin, "wireshark.exe"), "#!/bin/sh\necho \"$@\" > \"" + args + "\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "wireshark.exe")).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", bin + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+
+            invoke("tsbWireShark_Click", _form, EventArgs.Empty);
+            for (int i = 0; i < 100 && !(File.Exists(args) && new FileInfo(args).Length > 0); i++)
+                System.Threading.Thread.Sleep(100);
+
+            Assert.Equal("-r " + _folder + "\\http.pcap", File.ReadAllText(args).Trim());
+        }
+
+        [Fact]
         public void toolsConvertAnotherFormatWithEditcap()
         {
             string source = Path.Combine(_folder, "import");
