@@ -1,5 +1,5 @@
 using System;
-using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace TraceAnalyzer
@@ -127,7 +127,7 @@ namespace TraceAnalyzer
                 }
             }
 
-            bool serverPortsChanged = !sameList(options.serverPorts, helperUtilities.options.serverPorts);
+            bool serverPortsChanged = !options.serverPorts.SequenceEqual(helperUtilities.options.serverPorts);
 
             helperUtilities.options = options;
             try
@@ -160,22 +160,6 @@ namespace TraceAnalyzer
         {
             object value = row.Cells[column].Value;
             return value == null ? "" : value.ToString().Trim();
-        }
-
-        private static bool sameList(List<int> list01, List<int> list02)
-        {
-            if (list01.Count != list02.Count)
-            {
-                return false;
-            }
-            for (int i = 0; i < list01.Count; i++)
-            {
-                if (list01[i] != list02[i])
-                {
-                    return false;
-                }
-            }
-            return true;
         }
     }
 }
