@@ -91,11 +91,6 @@ namespace packetAnalyzer
     {
         private static List<TimeSeriesProcessor> _cache = new List<TimeSeriesProcessor>();
 
-        public static void clear()
-        {
-            _cache.Clear();
-        }
-
         private static TimeSeriesProcessor _tsp = new TimeSeriesProcessor(1);
         /// <summary>
         /// Sets the flag only on the processor most recently started by processTrace.
