@@ -116,8 +116,10 @@ namespace lupinCommon
                 }
                 lastTurnOfConnection[connection] = turn;
 
+                // Tier delay needs data on both sides too: a turn opened by a bare ACK has no
+                // request, so its response would be measured from time 0.
                 double tierDelay = Math.Round(turn.getBackendAppDuration(), _timeDecimals);
-                if (tierDelay > largestTierDelay)
+                if (turn.requestPayloadBytes > 0 && turn.responsePayloadBytes > 0 && tierDelay > largestTierDelay)
                 {
                     largestTierDelay = tierDelay;
                     tierDelayPort = turn.responsePort;

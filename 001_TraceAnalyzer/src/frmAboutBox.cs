@@ -34,10 +34,5 @@ namespace TraceAnalyzer
             object[] attributes = assembly.GetCustomAttributes(typeof(T), false);
             return attributes.Length > 0 ? (T)attributes[0] : null;
         }
-
-        private void btnOK_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
     }
 }

@@ -15,7 +15,6 @@ namespace TraceAnalyzer
 
         private void InitializeComponent()
         {
-            this.components = new System.ComponentModel.Container();
             this.lblNIC = new System.Windows.Forms.Label();
             this.cbNIC = new System.Windows.Forms.ComboBox();
             this.lblIP = new System.Windows.Forms.Label();
@@ -24,14 +23,11 @@ namespace TraceAnalyzer
             this.txtPort = new System.Windows.Forms.TextBox();
             this.lblCaptureName = new System.Windows.Forms.Label();
             this.txtCaptureName = new System.Windows.Forms.TextBox();
-            this.lblPackets = new System.Windows.Forms.Label();
-            this.lblPacketCount = new System.Windows.Forms.Label();
             this.btnStart = new System.Windows.Forms.Button();
             this.btnStop = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
             this.ssCapture = new System.Windows.Forms.StatusStrip();
             this.tsslCapture = new System.Windows.Forms.ToolStripStatusLabel();
-            this.tmrPacketCount = new System.Windows.Forms.Timer(this.components);
             this.ssCapture.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -101,24 +97,6 @@ namespace TraceAnalyzer
             this.txtCaptureName.Size = new System.Drawing.Size(200, 20);
             this.txtCaptureName.TabIndex = 7;
             // 
-            // lblPackets
-            // 
-            this.lblPackets.AutoSize = true;
-            this.lblPackets.Location = new System.Drawing.Point(12, 120);
-            this.lblPackets.Name = "lblPackets";
-            this.lblPackets.Size = new System.Drawing.Size(43, 13);
-            this.lblPackets.TabIndex = 8;
-            this.lblPackets.Text = "Packets";
-            // 
-            // lblPacketCount
-            // 
-            this.lblPacketCount.AutoSize = true;
-            this.lblPacketCount.Location = new System.Drawing.Point(100, 120);
-            this.lblPacketCount.Name = "lblPacketCount";
-            this.lblPacketCount.Size = new System.Drawing.Size(13, 13);
-            this.lblPacketCount.TabIndex = 9;
-            this.lblPacketCount.Text = "0";
-            // 
             // btnStart
             // 
             this.btnStart.Location = new System.Drawing.Point(100, 145);
@@ -164,11 +142,6 @@ namespace TraceAnalyzer
             this.tsslCapture.Name = "tsslCapture";
             this.tsslCapture.Size = new System.Drawing.Size(0, 17);
             // 
-            // tmrPacketCount
-            // 
-            this.tmrPacketCount.Interval = 500;
-            this.tmrPacketCount.Tick += new System.EventHandler(this.tmrPacketCount_Tick);
-            // 
             // frmCapture
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -183,8 +156,6 @@ namespace TraceAnalyzer
             this.Controls.Add(this.txtPort);
             this.Controls.Add(this.lblCaptureName);
             this.Controls.Add(this.txtCaptureName);
-            this.Controls.Add(this.lblPackets);
-            this.Controls.Add(this.lblPacketCount);
             this.Controls.Add(this.btnStart);
             this.Controls.Add(this.btnStop);
             this.Controls.Add(this.btnClose);
@@ -213,13 +184,10 @@ namespace TraceAnalyzer
         private System.Windows.Forms.TextBox txtPort;
         private System.Windows.Forms.Label lblCaptureName;
         private System.Windows.Forms.TextBox txtCaptureName;
-        private System.Windows.Forms.Label lblPackets;
-        private System.Windows.Forms.Label lblPacketCount;
         private System.Windows.Forms.Button btnStart;
         private System.Windows.Forms.Button btnStop;
         private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.StatusStrip ssCapture;
         private System.Windows.Forms.ToolStripStatusLabel tsslCapture;
-        private System.Windows.Forms.Timer tmrPacketCount;
     }
 }

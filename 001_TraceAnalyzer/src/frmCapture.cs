@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Threading;
 using System.Windows.Forms;
 using SharpPcap;
 
@@ -15,7 +14,6 @@ namespace TraceAnalyzer
         private ILiveDevice _device;
         private SharpPcap.LibPcap.CaptureFileWriterDevice _writer;
         private readonly object _writerLock = new object();
-        private int _packetCount;
 
         public frmCapture()
         {
@@ -56,8 +54,8 @@ namespace TraceAnalyzer
         /// </summary>
         internal static string buildFilter(string ip, string port)
         {
-            string host = (ip ?? "").Trim();
-            string portText = (port ?? "").Trim();
+            string host = ip.Trim();
+            string portText = port.Trim();
             string filter = "";
 
             if (host.Length > 0)
@@ -73,10 +71,9 @@ namespace TraceAnalyzer
 
         private void frmCapture_Load(object sender, EventArgs e)
         {
-            this.txtIP.Text = this.ip ?? "";
-            this.txtPort.Text = this.port ?? "";
+            this.txtIP.Text = this.ip;
+            this.txtPort.Text = this.port;
             this.txtCaptureName.Text = "capture_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
-            this.lblPacketCount.Text = "0";
 
             this.cbNIC.DisplayMember = "displayItem";
             this.cbNIC.ValueMember = "valueItem";
@@ -115,40 +112,16 @@ namespace TraceAnalyzer
             this.txtIP.Enabled = !capturing;
             this.txtPort.Enabled = !capturing;
             this.txtCaptureName.Enabled = !capturing;
-            this.tmrPacketCount.Enabled = capturing;
         }
 
         private void btnStart_Click(object sender, EventArgs e)
         {
             string name = this.txtCaptureName.Text.Trim();
-            if (name.EndsWith(".pcap", StringComparison.OrdinalIgnoreCase))
-            {
-                name = name.Substring(0, name.Length - ".pcap".Length);
-            }
-            if (name.Length == 0 || name.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || name.Contains("\\"))
-            {
-                MessageBox.Show("Enter a capture name that can be a file name.", "Capture Name");
-                return;
-            }
-
-            int portNumber;
-            string portText = this.txtPort.Text.Trim();
-            if (portText.Length > 0 && (!int.TryParse(portText, out portNumber) || portNumber < 1 || portNumber > 65535))
-            {
-                MessageBox.Show("The port must be a number from 1 to 65535.", "Capture Port");
-                return;
-            }
-
             // libpcap is native and does not take the "dir\file" spelling (no change on Windows).
             string traceFile = Path.Combine(this.currentDirectory ?? "", name + ".pcap").Replace('\\', Path.DirectorySeparatorChar);
-            if (File.Exists(traceFile) &&
-                MessageBox.Show(name + ".pcap exists. Replace it?", "Capture", MessageBoxButtons.YesNo) != DialogResult.Yes)
-            {
-                return;
-            }
 
             this.ip = this.txtIP.Text.Trim();
-            this.port = portText;
+            this.port = this.txtPort.Text.Trim();
             this.NIC = ((listItemValuePair)this.cbNIC.SelectedItem).valueItem;
 
             try
@@ -165,7 +138,6 @@ namespace TraceAnalyzer
                 this._writer = new SharpPcap.LibPcap.CaptureFileWriterDevice(traceFile);
                 this._writer.Open(this._device);
 
-                Interlocked.Exchange(ref this._packetCount, 0);
                 this._device.OnPacketArrival += device_OnPacketArrival;
                 this._device.StartCapture();
             }
@@ -178,7 +150,6 @@ namespace TraceAnalyzer
             }
 
             this.captureName = name;
-            this.lblPacketCount.Text = "0";
             this.tsslCapture.Text = "Capturing to " + traceFile;
             setCapturing(true);
         }
@@ -196,18 +167,11 @@ namespace TraceAnalyzer
                     this._writer.Write(raw);
                 }
             }
-            Interlocked.Increment(ref this._packetCount);
-        }
-
-        private void tmrPacketCount_Tick(object sender, EventArgs e)
-        {
-            this.lblPacketCount.Text = Interlocked.CompareExchange(ref this._packetCount, 0, 0).ToString();
         }
 
         private void btnStop_Click(object sender, EventArgs e)
         {
             closeCapture();
-            this.lblPacketCount.Text = Interlocked.CompareExchange(ref this._packetCount, 0, 0).ToString();
             this.tsslCapture.Text = "Captured " + this.captureName + ".pcap";
             setCapturing(false);
         }
@@ -253,7 +217,6 @@ namespace TraceAnalyzer
         private void frmCapture_FormClosing(object sender, FormClosingEventArgs e)
         {
             closeCapture();
-            this.tmrPacketCount.Enabled = false;
             // The last entries come back to the main window even when nothing was captured.
             this.ip = this.txtIP.Text.Trim();
             this.port = this.txtPort.Text.Trim();

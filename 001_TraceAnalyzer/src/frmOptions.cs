@@ -36,16 +36,16 @@ namespace TraceAnalyzer
             this.cbSimpleThreadDetailDecode.Checked = options.simpleThreadDetailDecode;
             this.cbUseCustomGridLayout.Checked = options.useCustomGridLayout;
 
-            setNumber(this.nudTurnWarning, (decimal)options.turnWarning);
-            setNumber(this.nudTurnDelayWarning, (decimal)options.turnDelayWarning);
-            setNumber(this.nudMaxDecodeLength, options.maxDecodeLength);
+            this.nudTurnWarning.Value = (decimal)options.turnWarning;
+            this.nudTurnDelayWarning.Value = (decimal)options.turnDelayWarning;
+            this.nudMaxDecodeLength.Value = options.maxDecodeLength;
 
-            setNumber(this.nudMaxClientDelay, (decimal)options.maxClientDelay);
-            setNumber(this.nudMaxTierDelay, (decimal)options.maxTierDelay);
-            setNumber(this.nudMaxConversationDataTransfered, options.maxConversationDataTransfered);
-            setNumber(this.nudMaxConversationTurns, options.maxConversationTurns);
-            setNumber(this.nudMaxHTTPConnections, options.maxHTTPConnections);
-            setNumber(this.nudMaxUncompressedText, options.maxUncompressedText);
+            this.nudMaxClientDelay.Value = (decimal)options.maxClientDelay;
+            this.nudMaxTierDelay.Value = (decimal)options.maxTierDelay;
+            this.nudMaxConversationDataTransfered.Value = options.maxConversationDataTransfered;
+            this.nudMaxConversationTurns.Value = options.maxConversationTurns;
+            this.nudMaxHTTPConnections.Value = options.maxHTTPConnections;
+            this.nudMaxUncompressedText.Value = options.maxUncompressedText;
 
             this.dgvFriendlyNames.Rows.Clear();
             foreach (friendlyName fn in options.friendlyNames)
@@ -58,14 +58,6 @@ namespace TraceAnalyzer
             {
                 this.dgvServerPorts.Rows.Add(port.ToString());
             }
-        }
-
-        /// <summary>
-        /// A value outside the field's range (from a hand-edited file) is clamped to the range.
-        /// </summary>
-        private static void setNumber(NumericUpDown field, decimal value)
-        {
-            field.Value = Math.Max(field.Minimum, Math.Min(field.Maximum, value));
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -130,29 +122,21 @@ namespace TraceAnalyzer
             bool serverPortsChanged = !options.serverPorts.SequenceEqual(helperUtilities.options.serverPorts);
 
             helperUtilities.options = options;
-            try
-            {
-                helperUtilities.saveOptions(this.currentDirectory);
-            }
-            catch (Exception ex)
-            {
-                helperUtilities.writeToExceptionLog(ex, this.currentDirectory);
-                MessageBox.Show("The options apply now but could not be saved in the trace folder: " + ex.Message, "Options Not Saved");
-            }
+            helperUtilities.saveOptions(this.currentDirectory);
             helperUtilities.applyOptions();
+
+            // Only turns depend on the server ports, so every trace's cached turns are dropped.
+            if (serverPortsChanged)
+            {
+                packetAnalyzer.TurnProcessorCache.clear();
+            }
 
             if (this.frmMain != null)
             {
-                this.frmMain.tabRefresh(serverPortsChanged);
+                this.frmMain.tabRefresh(false);
             }
 
             this.DialogResult = DialogResult.OK;
-            this.Close();
-        }
-
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.Cancel;
             this.Close();
         }
 

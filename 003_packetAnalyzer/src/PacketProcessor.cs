@@ -112,6 +112,7 @@ namespace packetAnalyzer
 
             RawCapture rawPacket;
             PacketCapture capture;
+            GetPacketStatus status;
             // -1 marks that no packet has been timed yet; the first parsed packet sets the start
             // time and every later delta is measured from it.
             double t0 = -1;
@@ -128,7 +129,7 @@ namespace packetAnalyzer
             
             try
             {
-                while (device.GetNextPacket(out capture) == GetPacketStatus.PacketRead)
+                while ((status = device.GetNextPacket(out capture)) == GetPacketStatus.PacketRead)
                 {
                     rawPacket = capture.GetPacket();
                     _packetNumber++;
@@ -179,7 +180,7 @@ namespace packetAnalyzer
                                     // PayloadData is read on both paths; when the checksum fails
                                     // and reading it throws, the payload is cut from the raw TCP
                                     // bytes after a fixed 32-byte offset instead.
-                                    if (tcp.ValidChecksum)
+                                    if (tcp.ValidTcpChecksum)
                                     {
                                         payload = tcp.PayloadData;
                                     }
@@ -264,6 +265,9 @@ namespace packetAnalyzer
                     }
                     #endregion
                 }
+                // A read error, such as a last record cut short, counts as a processing error.
+                if (status == GetPacketStatus.Error)
+                    this._packetProcessingErrors++;
                 // Close is reached only when the loop ends normally or on abort; if the outer try
                 // catches, the device stays open.
                 device.Close();

@@ -118,19 +118,10 @@ namespace packetAnalyzer
 
             _tsp = new TimeSeriesProcessor(binSeconds);
             _tsp.processingMilestone += new EventHandler(tsp_processingMilestone);
-            _tsp.processingComplete += new EventHandler(tsp_processingComplete);
             _tsp.processTrace(traceFile);
             _cache.Remove(cached);
             _cache.Add(_tsp);
             return _tsp;
-        }
-
-        static void tsp_processingComplete(object sender, EventArgs e)
-        {
-            if (processingComplete != null)
-            {
-                processingComplete.Invoke(sender, e);
-            }
         }
 
         static void tsp_processingMilestone(object sender, EventArgs e)
@@ -142,6 +133,5 @@ namespace packetAnalyzer
         }
 
         public static event EventHandler processingMilestone;
-        public static event EventHandler processingComplete;
     }
 }

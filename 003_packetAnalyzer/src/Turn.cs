@@ -66,7 +66,7 @@ namespace packetAnalyzer
         {
             get
             {
-                if (turnState == TurnState.Request)
+                if (responsePackets == 0)
                     return "REQ";
                 return requestPackets == 0 ? "RSP" : "FULL";
             }

@@ -57,6 +57,8 @@ namespace TraceAnalyzer.Tests
         {
             helperUtilities.options = new traceAnalyzerOptions();
             string optionsFile = Path.Combine(_folder, helperUtilities.optionsFileName);
+            string trace = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "http.pcap");
+            packetAnalyzer.TurnProcessor cached = packetAnalyzer.TurnProcessorCache.processTrace(trace, false);
 
             using (frmOptions f = new frmOptions())
             {
@@ -76,8 +78,10 @@ namespace TraceAnalyzer.Tests
                 invoke(f, "btnOK_Click");
             }
 
-            // Applied: the options the turn grid reads, and the server port that decides direction.
+            // Applied: the options the turn grid reads, and the server port that decides direction,
+            // which drops every cached trace's turns.
             Assert.True(File.Exists(optionsFile));
+            Assert.NotSame(cached, packetAnalyzer.TurnProcessorCache.processTrace(trace, false));
             Assert.Equal(2.25, helperUtilities.options.turnWarning);
             Assert.Equal(packetAnalyzer.wellKnownPort.packetDirection.response, packetAnalyzer.wellKnownPort.getWkpDetail(50000, 1234, 6).packetDirection);
 
@@ -97,7 +101,7 @@ namespace TraceAnalyzer.Tests
             Assert.Equal("web server", helperUtilities.resolveToFriendlyName("10.0.0.1"));
             Assert.Equal(packetAnalyzer.wellKnownPort.packetDirection.response, packetAnalyzer.wellKnownPort.getWkpDetail(50000, 1234, 6).packetDirection);
 
-            // Cancel changes nothing.
+            // Closing without OK changes nothing.
             string saved = File.ReadAllText(optionsFile);
             using (frmOptions f = new frmOptions())
             {
@@ -105,7 +109,6 @@ namespace TraceAnalyzer.Tests
                 invoke(f, "frmOptions_Load");
                 Assert.Equal("web server", field<DataGridView>(f, "dgvFriendlyNames").Rows[0].Cells[1].Value);
                 field<NumericUpDown>(f, "nudTurnWarning").Value = 7;
-                invoke(f, "btnCancel_Click");
             }
             Assert.Same(loaded, helperUtilities.options);
             Assert.Equal(2.25, helperUtilities.options.turnWarning);
@@ -156,7 +159,6 @@ namespace TraceAnalyzer.Tests
             Assert.Equal("host 1.2.3.4", buildFilter(" 1.2.3.4 ", ""));
             Assert.Equal("port 80", buildFilter("", "80"));
             Assert.Equal("", buildFilter("", " "));
-            Assert.Equal("", buildFilter(null, null));
         }
 
         [Fact]

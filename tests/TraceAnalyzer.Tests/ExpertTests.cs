@@ -80,6 +80,18 @@ namespace TraceAnalyzer.Tests
             conversationExpert ce = analyzeHttpConversation(e);
 
             Assert.Equal(raised ? new[] { hintId } : new int[0], ce.expertHints.Select(h => h.ID).ToArray());
+
+            // midconn.pcap: a UDP packet at 0 s, then a turn opened by a bare ACK at 10 s with its
+            // response at 10.2 s; without request data it has no tier delay.
+            if (hintId == 5)
+            {
+                string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "midconn.pcap");
+                TurnProcessor tp = new TurnProcessor();
+                tp.processTrace(path);
+                ConversationProcessor cp = new ConversationProcessor();
+                cp.processTrace(path);
+                Assert.All(e.analyze(tp, cp), c => Assert.Empty(c.expertHints));
+            }
         }
     }
 }

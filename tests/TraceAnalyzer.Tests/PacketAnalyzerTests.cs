@@ -66,6 +66,16 @@ namespace TraceAnalyzer.Tests
             Assert.Equal("1.000,1.500,0.000,0.000,REQ", turn.getIpGantt());
             Assert.Equal(0.5, turn.getTotalIpDuration(), 6);
             Assert.Equal(0, turn.getBackendIpDuration());
+
+            // synretx.pcap: the SYN at 0 s is sent again at 1 s and 3 s; each new SYN completes
+            // the turn before it, which got no response.
+            TurnProcessor t = TurnProcessorCache.processTrace(trace("synretx.pcap"), true);
+            for (int i = 0; i < 2; i++)
+            {
+                Assert.EndsWith(",REQ", t.Turns[i].getAppGantt());
+                Assert.Equal(0, t.Turns[i].getTotalAppDuration(), 6);
+                Assert.Equal(0, t.Turns[i].getBackendAppDuration());
+            }
         }
 
         [Fact]
@@ -234,6 +244,12 @@ namespace TraceAnalyzer.Tests
             Assert.Equal(0, t.packets);
             Assert.Empty(t.Turns);
             Assert.False(completed);
+
+            // trunc.pcap: seven records, the last cut short; the read error is counted.
+            t.processTrace(trace("trunc.pcap"));
+            Assert.Equal(6, t.packets);
+            Assert.Equal(1, t.packetProcessingErrors);
+            Assert.True(completed);
         }
     }
 }
