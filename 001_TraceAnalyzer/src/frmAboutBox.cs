@@ -16,23 +16,13 @@ namespace TraceAnalyzer
 
             Assembly assembly = typeof(frmAboutBox).Assembly;
 
-            AssemblyProductAttribute product = getAttribute<AssemblyProductAttribute>(assembly);
-            AssemblyCopyrightAttribute copyright = getAttribute<AssemblyCopyrightAttribute>(assembly);
-            AssemblyDescriptionAttribute description = getAttribute<AssemblyDescriptionAttribute>(assembly);
-
-            string productName = product != null ? product.Product : assembly.GetName().Name;
+            string productName = assembly.GetCustomAttribute<AssemblyProductAttribute>().Product;
 
             this.Text = "About " + productName;
             this.lblProductName.Text = productName;
             this.lblVersion.Text = "Version " + assembly.GetName().Version.ToString();
-            this.lblCopyright.Text = copyright != null ? copyright.Copyright : "";
-            this.txtDescription.Text = description != null ? description.Description : "";
-        }
-
-        private static T getAttribute<T>(Assembly assembly) where T : Attribute
-        {
-            object[] attributes = assembly.GetCustomAttributes(typeof(T), false);
-            return attributes.Length > 0 ? (T)attributes[0] : null;
+            this.lblCopyright.Text = assembly.GetCustomAttribute<AssemblyCopyrightAttribute>().Copyright;
+            this.txtDescription.Text = assembly.GetCustomAttribute<AssemblyDescriptionAttribute>().Description;
         }
     }
 }

@@ -36,11 +36,6 @@ namespace TraceAnalyzer
         {
             this.dgvSummary.Rows.Clear();
 
-            if (!Directory.Exists(this._directory))
-            {
-                return;
-            }
-
             string[] files = Directory.GetFiles(this._directory, "*.pcap");
             Array.Sort(files, StringComparer.OrdinalIgnoreCase);
 
@@ -55,24 +50,16 @@ namespace TraceAnalyzer
                 cells[this.dgvcSummaryTrace.Index].Value = Path.GetFileNameWithoutExtension(fileInfo.Name);
                 cells[this.dgvcSummaryFileSize.Index].Value = fileInfo.Length;
 
-                try
-                {
-                    packetAnalyzer.ConversationProcessor cp = packetAnalyzer.ConversationProcessorCache.processTrace(traceFile, false);
-                    packetAnalyzer.TurnProcessor tp = packetAnalyzer.TurnProcessorCache.processTrace(traceFile, false);
+                packetAnalyzer.ConversationProcessor cp = packetAnalyzer.ConversationProcessorCache.processTrace(traceFile, false);
+                packetAnalyzer.TurnProcessor tp = packetAnalyzer.TurnProcessorCache.processTrace(traceFile, false);
 
-                    cells[this.dgvcSummaryStart.Index].Value = cp.startTime;
-                    cells[this.dgvcSummaryDuration.Index].Value = cp.duration;
-                    cells[this.dgvcSummaryPackets.Index].Value = cp.packets;
-                    cells[this.dgvcSummaryBytes.Index].Value = cp.bytes;
-                    cells[this.dgvcSummaryConversations.Index].Value = cp.conversationList.Count;
-                    cells[this.dgvcSummaryTurns.Index].Value = tp.appTurns;
-                    cells[this.dgvcSummaryErrors.Index].Value = cp.packetProcessingErrors;
-                }
-                catch (Exception ex)
-                {
-                    // The row keeps the name and size; the other cells stay empty.
-                    helperUtilities.writeToExceptionLog(ex, traceFile);
-                }
+                cells[this.dgvcSummaryStart.Index].Value = cp.startTime;
+                cells[this.dgvcSummaryDuration.Index].Value = cp.duration;
+                cells[this.dgvcSummaryPackets.Index].Value = cp.packets;
+                cells[this.dgvcSummaryBytes.Index].Value = cp.bytes;
+                cells[this.dgvcSummaryConversations.Index].Value = cp.conversationList.Count;
+                cells[this.dgvcSummaryTurns.Index].Value = tp.appTurns;
+                cells[this.dgvcSummaryErrors.Index].Value = cp.packetProcessingErrors;
             }
         }
 
