@@ -99,7 +99,7 @@ namespace TraceAnalyzer
             // 
             // btnStart
             // 
-            this.btnStart.Location = new System.Drawing.Point(100, 145);
+            this.btnStart.Location = new System.Drawing.Point(100, 119);
             this.btnStart.Name = "btnStart";
             this.btnStart.Size = new System.Drawing.Size(75, 23);
             this.btnStart.TabIndex = 10;
@@ -109,7 +109,7 @@ namespace TraceAnalyzer
             // 
             // btnStop
             // 
-            this.btnStop.Location = new System.Drawing.Point(181, 145);
+            this.btnStop.Location = new System.Drawing.Point(181, 119);
             this.btnStop.Name = "btnStop";
             this.btnStop.Size = new System.Drawing.Size(75, 23);
             this.btnStop.TabIndex = 11;
@@ -119,7 +119,7 @@ namespace TraceAnalyzer
             // 
             // btnClose
             // 
-            this.btnClose.Location = new System.Drawing.Point(333, 145);
+            this.btnClose.Location = new System.Drawing.Point(333, 119);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(75, 23);
             this.btnClose.TabIndex = 12;
@@ -147,7 +147,7 @@ namespace TraceAnalyzer
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnClose;
-            this.ClientSize = new System.Drawing.Size(420, 202);
+            this.ClientSize = new System.Drawing.Size(420, 176);
             this.Controls.Add(this.lblNIC);
             this.Controls.Add(this.cbNIC);
             this.Controls.Add(this.lblIP);

@@ -167,7 +167,8 @@ namespace TraceAnalyzer
          // The list is refreshed before selecting, so that a newly captured file has a row to
          // select.
          refreshFileList();
-         traceFilesSelectItem(name);
+         if (name.Length > 0)
+            traceFilesSelectItem(name);
       }
 
       private void tsbTools_Click(object sender, EventArgs e)

@@ -37,11 +37,6 @@ namespace TraceAnalyzer.Tests
         }
 
         // The dialogs' members for frmMain are internal, so the tests reach them by reflection.
-        private static string property(Form form, string name)
-        {
-            return (string)form.GetType().GetProperty(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
         private static void property(Form form, string name, string value)
         {
             form.GetType().GetProperty(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, value);
@@ -159,28 +154,6 @@ namespace TraceAnalyzer.Tests
             Assert.Equal("host 1.2.3.4", buildFilter(" 1.2.3.4 ", ""));
             Assert.Equal("port 80", buildFilter("", "80"));
             Assert.Equal("", buildFilter("", " "));
-        }
-
-        [Fact]
-        public void Dialog_CaptureClosedWithoutCapturingGivesNoName()
-        {
-            using (frmCapture f = new frmCapture())
-            {
-                property(f, "ip", "10.1.1.1");
-                property(f, "port", "8080");
-                property(f, "NIC", "");
-                property(f, "currentDirectory", _folder);
-                invoke(f, "frmCapture_Load");
-                Assert.Equal("10.1.1.1", field<TextBox>(f, "txtIP").Text);
-                field<TextBox>(f, "txtPort").Text = "443";
-                f.GetType().GetMethod("frmCapture_FormClosing", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(f, new object[] { f, new FormClosingEventArgs(CloseReason.UserClosing, false) });
-
-                Assert.Equal("", property(f, "captureName"));
-                Assert.Equal("10.1.1.1", property(f, "ip"));
-                Assert.Equal("443", property(f, "port"));
-            }
-            Assert.Empty(Directory.GetFiles(_folder));
         }
 
         [Fact]

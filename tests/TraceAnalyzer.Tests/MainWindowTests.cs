@@ -252,6 +252,39 @@ namespace TraceAnalyzer.Tests
         }
 
         [Fact]
+        public void captureClosedWithoutCapturingKeepsTheSelectedTrace()
+        {
+            typeof(frmMain).GetField("_lastCaptureIp", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(_form, "10.1.1.1");
+            string shownIp = null;
+            EventHandler close = (sender, e) =>
+            {
+                frmCapture capture = Application.OpenForms.OfType<frmCapture>().FirstOrDefault();
+                if (capture == null || !capture.Visible)
+                    return;
+                FieldInfo[] fields = typeof(frmCapture).GetFields(BindingFlags.NonPublic | BindingFlags.Instance);
+                shownIp = ((TextBox)fields.Single(f => f.Name == "txtIP").GetValue(capture)).Text;
+                ((TextBox)fields.Single(f => f.Name == "txtPort").GetValue(capture)).Text = "443";
+                capture.Close();
+            };
+            Application.Idle += close;
+            try
+            {
+                invoke("tsbCapture_Click", _form, EventArgs.Empty);
+            }
+            finally
+            {
+                Application.Idle -= close;
+            }
+
+            Assert.Equal("10.1.1.1", shownIp);
+            Assert.Equal("10.1.1.1", control<string>("_lastCaptureIp"));
+            Assert.Equal("443", control<string>("_lastCapturePort"));
+            Assert.Equal(2, control<DataGridView>("dgvTraceFiles").Rows.Count);
+            Assert.Equal("http.pcap", control<string>("_selectTraceFile"));
+            Assert.Equal("12", control<Label>("lSPSumPackets").Text);
+        }
+
+        [Fact]
         public void toolsConvertAnotherFormatWithEditcap()
         {
             string source = Path.Combine(_folder, "import");
