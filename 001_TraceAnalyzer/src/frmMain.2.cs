@@ -397,14 +397,14 @@ namespace TraceAnalyzer
                 bandwidthLimit = parseBandwidth(cbPBandwidth.Text);
 
                 // The window cap is only considered when latency is above zero, which avoids
-                // dividing by zero, and when the thread moves more bytes than one window holds. A
-                // parse failure returns -1, which is always below the byte count.
-                if (nudPLatency.Value>0 &&  parseTCPWindow(cbPTCPWindow.Text) < tt.bytes) {
-                   int windowBandWidthLimit;
+                // dividing by zero, when a window was parsed (a parse failure returns -1), and
+                // when the thread moves more bytes than one window holds.
+                if (nudPLatency.Value>0 && parseTCPWindow(cbPTCPWindow.Text) > 0 && parseTCPWindow(cbPTCPWindow.Text) < tt.bytes) {
+                   double windowBandWidthLimit;
                    // The window-limited rate is window bits divided by latency in seconds.
                    // Example: a 64 KB window (64,000 bytes) at 100 ms gives 64000*8/0.1 =
-                   // 5,120,000 bit/s. The int cast limits this to about 2.1 Gbit/s.
-                   windowBandWidthLimit =(int)(parseTCPWindow(cbPTCPWindow.Text)*8/((double)nudPLatency.Value/1000));
+                   // 5,120,000 bit/s.
+                   windowBandWidthLimit =parseTCPWindow(cbPTCPWindow.Text)*8/((double)nudPLatency.Value/1000);
                    // Only TCP threads are capped by the window, and the cap only ever lowers the
                    // selected bandwidth, never raises it.
                    if (bandwidthLimit > windowBandWidthLimit & tt.ipType =="tcp") {
@@ -690,9 +690,8 @@ namespace TraceAnalyzer
             fileSize =((int)(newFI.Length / 1000)).ToString("N0")+ " KB";
          }
          string traceFileName;
-         // The pattern is a regex, so "." matches any character, and every
-         // case-insensitive match in the name is removed.
-         traceFileName = System.Text.RegularExpressions.Regex.Replace(newFI.Name, ".pcap", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+         // Only the case-insensitive ".pcap" at the end of the name is removed.
+         traceFileName = System.Text.RegularExpressions.Regex.Replace(newFI.Name, "\\.pcap$", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
          string[] row = new string[] {traceFileName,fileSize};
          dgvTraceFiles.Rows.Add(row);
          return traceFileName;
@@ -1007,8 +1006,10 @@ namespace TraceAnalyzer
 
       private void label18_Click(object sender, EventArgs e)
       {
-         dgvTurnDetails.Rows[40].Selected = true;
-         dgvTurnDetails.FirstDisplayedScrollingRowIndex = 40;
+         if (dgvTurnDetails.Rows.Count > 40) {
+            dgvTurnDetails.Rows[40].Selected = true;
+            dgvTurnDetails.FirstDisplayedScrollingRowIndex = 40;
+         }
       }
 
 	}

@@ -734,8 +734,8 @@ namespace TraceAnalyzer
                             // pair in either direction.
                             if (host01IP == "0" & host02IP == "0" | host01IP == ts.IP01 & host02IP == ts.IP02 | host01IP == ts.IP02 & host02IP == ts.IP01)
                             {
-                                // curveCounter counts every series in the trace, matched or not,
-                                // so the cap of 16 applies by position in the list.
+                                // curveCounter counts the matched series only, so the cap of 16
+                                // applies to the series being graphed.
                                 if (curveCounter >= 16)
                                 {
                                     maxCurvesExceeded = true;
@@ -805,10 +805,10 @@ namespace TraceAnalyzer
                                     myCurve.Line.IsAntiAlias = true;
                                     zgTimeSeries.Visible = true;
                                 }
+                                // Advanced for every matched series; with "All" every series
+                                // matches, so the count in the message is the total for the trace.
+                                curveCounter++;
                             }
-                            // Advanced for every series, so the count in the message is the total
-                            // for the trace.
-                            curveCounter++;
                         }
                     }
                     // Force an axis range recalculation

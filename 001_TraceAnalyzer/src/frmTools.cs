@@ -138,7 +138,7 @@ namespace TraceAnalyzer
                             "-v " + extraOptions + " -F libpcap " + "\"" +
                             sourceFile + "\"" + " " + "\"" +
                             currentDirectory + "\\" +
-                            (sourceFile.Name.Replace(sourceFile.Extension, ".pcap") + "\"");
+                            (Path.ChangeExtension(sourceFile.Name, ".pcap") + "\"");
 
                         editcap = new Process();
                         editcap.StartInfo.FileName = _WiresharkDirectory + "\\editcap.exe";
@@ -188,6 +188,8 @@ namespace TraceAnalyzer
                                 " failed. ExitCode: " + editcap.ExitCode +
                                 " Click to continue", "Processing Error");
                         }
+
+                        editcap.Dispose();
                     }
                 }
             }

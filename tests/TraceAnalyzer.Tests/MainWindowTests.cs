@@ -124,6 +124,10 @@ namespace TraceAnalyzer.Tests
             invoke("dgvTurnDetails_ColumnHeaderMouseClick", grid, new DataGridViewCellMouseEventArgs(column, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
             Assert.Equal(new[] { 1, 2, 0 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells[0].Value));
             Assert.Equal(2, (int)grid.SelectedRows[0].Cells[0].Value);
+
+            // "Color by:" jumps to turn 40 only when the grid has that many rows.
+            invoke("label18_Click", control<Label>("label18"), EventArgs.Empty);
+            Assert.Equal(2, (int)grid.SelectedRows[0].Cells[0].Value);
         }
 
         [Fact]
@@ -171,6 +175,32 @@ namespace TraceAnalyzer.Tests
             control<ComboBox>("cbTimeSeriesConversation").SelectedIndex = 2;
             Assert.Single(graph.GraphPane.CurveList);
             Assert.Equal((49 + 50) * 8 / 0.5, graph.GraphPane.CurveList[0].Points[0].Y, 6);
+
+            // pairs.pcap: one UDP packet from 10.0.0.1 to each of 10.0.1.1 to 10.0.1.17. "All"
+            // graphs the first 16 and says so; the 17th can then be graphed on its own.
+            File.Copy(PacketAnalyzerTests.trace("pairs.pcap"), Path.Combine(_folder, "pairs.pcap"));
+            int messages = 0;
+            EventHandler ok = (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    messages++;
+                    box.Close();
+                }
+            };
+            Application.Idle += ok;
+            try
+            {
+                invoke("traceFilesSelectItem", "pairs");
+                Assert.Equal(16, graph.GraphPane.CurveList.Count);
+                control<ComboBox>("cbTimeSeriesConversation").SelectedIndex = 17;
+            }
+            finally
+            {
+                Application.Idle -= ok;
+            }
+            Assert.Equal(1, messages);
+            Assert.Equal("udp:10.0.0.1 to 10.0.1.17", graph.GraphPane.CurveList.Single().Label.Text);
         }
 
         [Fact]
@@ -189,6 +219,26 @@ namespace TraceAnalyzer.Tests
             Assert.Equal("1.152", control<TextBox>("txtPResultTraceP").Text);
             Assert.True(control<GroupBox>("gbPResults").Visible);
             Assert.True(control<Label>("lPMultiTierWarning").Visible);
+
+            // With no window chosen, the window does not cap the bandwidth.
+            control<ComboBox>("cbPTCPWindow").SelectedIndex = -1;
+            invoke("btnSPCalculate_Click", _form, EventArgs.Empty);
+            Assert.Equal("1.152", control<TextBox>("txtPResultTierP").Text);
+
+            // The 200 OK repeated 760 times makes a thread of 1,015,011 bytes, more than a 1 MB
+            // window. At 1 ms that window allows 8 Gbit/s, so 10 Mbps stays the limit:
+            // 1015011*8/10 Mbps + 0.5 + 0.5 + 3*1 ms.
+            byte[] http = File.ReadAllBytes(PacketAnalyzerTests.trace("http.pcap"));
+            List<byte[]> records = new List<byte[]>();
+            for (int at = 24; at < http.Length; at += 16 + BitConverter.ToInt32(http, at + 8))
+                records.Add(http.Skip(at).Take(16 + BitConverter.ToInt32(http, at + 8)).ToArray());
+            records.InsertRange(8, Enumerable.Repeat(records[7], 760));
+            File.WriteAllBytes(Path.Combine(_folder, "big.pcap"), http.Take(24).Concat(records.SelectMany(r => r)).ToArray());
+            invoke("traceFilesSelectItem", "big");
+            control<ComboBox>("cbPTCPWindow").SelectedItem = "1 MB";
+            control<NumericUpDown>("nudPLatency").Value = 1;
+            invoke("btnSPCalculate_Click", _form, EventArgs.Empty);
+            Assert.Equal("1.815", control<TextBox>("txtPResultTierP").Text);
         }
 
         [Fact]
