@@ -63,14 +63,13 @@ namespace packetAnalyzer
 
         /// <summary>
         /// Always decodes with no configured server ports, so unmapped ports are labelled
-        /// "Unknown". A maxLength of 0 means no limit. A negative maxLength also returns the full
-        /// text, because Length can never be less than it.
+        /// "Unknown". A maxLength of 0 or less means no limit.
         /// </summary>
         public static string decodeThread(int fromPort, int toPort, byte[] data, string wkpName, int maxLength)
         {
             // Decode with no server ports 
             string output = decodeThread(fromPort, toPort, data, wkpName, new int[] { });
-            if (maxLength == 0)
+            if (maxLength <= 0)
                 return output;
             if (output.Length > maxLength)
                 return output.Substring(0, maxLength);
@@ -306,6 +305,7 @@ namespace packetAnalyzer
                 c.appStart = deltaTime;
                 c.ipEnd = deltaTime;
                 c.appEnd = deltaTime;
+                c.payloadSeen = payload.Length > 0;
                 // A new Conversation starts with tcpSYNTime at -1, so this test is always true
                 // here. A SYN-ACK seen first records tcpSYNACKTime without a SYN time.
                 if (ipProtocolNumber == 6 && c.tcpSYNTime == -1)
@@ -336,10 +336,13 @@ namespace packetAnalyzer
                     c.packets02++;
                 }
                 c.ipEnd = deltaTime;
-                // Packets with no payload move only ipEnd, so appEnd tracks the last packet that
-                // carried data.
+                // Packets with no payload move only ipEnd, so appStart and appEnd track the first
+                // and last packets that carried data.
                 if (payload.Length > 0)
                 {
+                    if (!c.payloadSeen)
+                        c.appStart = deltaTime;
+                    c.payloadSeen = true;
                     c.appEnd = deltaTime;
                 }
 
@@ -536,5 +539,6 @@ namespace packetAnalyzer
         // Helper members (not needed for insert into report tables, used to calculate latency from initial packet)
         internal double tcpSYNTime = -1;
         internal double tcpSYNACKTime = -1;
+        internal bool payloadSeen;
     }
 }

@@ -91,8 +91,9 @@ namespace packetAnalyzer
 
         /// <summary>
         /// Returns at once without any events when the instance is not licensed or the device
-        /// cannot be opened. Packet and byte totals are reset per call, but the error counters,
-        /// node pairs and ports keep accumulating across calls on the same instance.
+        /// cannot be opened. Packet and byte totals, start time and durations are reset per call,
+        /// but the error counters, node pairs and ports keep accumulating across calls on the
+        /// same instance.
         /// </summary>
         public void processTrace(string traceFileName)
         {
@@ -109,6 +110,9 @@ namespace packetAnalyzer
             _packetNumber = 0;
             _totalBytes = 0;
             this._totalNonIPPackets = 0;
+            this._startTime = new DateTime();
+            this._deltaTime = 0;
+            this._deltaTimeNoTrailingAck = 0;
 
             RawCapture rawPacket;
             PacketCapture capture;
@@ -179,7 +183,7 @@ namespace packetAnalyzer
                                     byte[] payload = new Byte[0];
                                     // PayloadData is read on both paths; when the checksum fails
                                     // and reading it throws, the payload is cut from the raw TCP
-                                    // bytes after a fixed 32-byte offset instead.
+                                    // bytes after the TCP header (DataOffset 32-bit words) instead.
                                     if (tcp.ValidTcpChecksum)
                                     {
                                         payload = tcp.PayloadData;
@@ -192,7 +196,7 @@ namespace packetAnalyzer
                                         }
                                         catch
                                         {
-                                            payload = util.byteSlicer(tcp.Bytes, 32, tcp.Bytes.Length - 32);
+                                            payload = util.byteSlicer(tcp.Bytes, tcp.DataOffset * 4, tcp.Bytes.Length - tcp.DataOffset * 4);
                                         }
                                     }
 
@@ -268,13 +272,14 @@ namespace packetAnalyzer
                 // A read error, such as a last record cut short, counts as a processing error.
                 if (status == GetPacketStatus.Error)
                     this._packetProcessingErrors++;
-                // Close is reached only when the loop ends normally or on abort; if the outer try
-                // catches, the device stays open.
-                device.Close();
             }
             catch (Exception)
             {
                 this._packetProcessingErrors++;
+            }
+            finally
+            {
+                device.Close();
             }
 
             // Raised after every run that opened the device, including aborted runs and runs that

@@ -23,7 +23,7 @@ namespace packetAnalyzer
 
         static int _CachedFromPort = 0;
         static int _CachedToPort = 0;
-        static int _CachedIp_prot = 0;
+        static int _CachedIp_prot = -1;
         static wkpDetail _CachedWkpd;
 
         /// <summary>

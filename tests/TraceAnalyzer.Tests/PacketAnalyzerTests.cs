@@ -89,6 +89,7 @@ namespace TraceAnalyzer.Tests
             Assert.Equal(6, tcp.packets01);
             Assert.Equal(4, tcp.packets02);
             Assert.Equal(0.07, tcp.latency, 6);
+            Assert.Equal(0.2, tcp.appStart, 6);
             Assert.Equal("udp", cp.conversationList[1].ipProtocol);
             Assert.Equal(-1, cp.conversationList[1].latency);
 
@@ -177,6 +178,7 @@ namespace TraceAnalyzer.Tests
             Assert.Equal("Unknown: hello", decode.decodeThread(50000, 9000, text, "", new int[] { 9001 }));
             Assert.Equal("Unkn", decode.decodeThread(50000, 9000, text, "", 4));
             Assert.Equal("Unknown: hello", decode.decodeThread(50000, 9000, text, "", 100));
+            Assert.Equal("Unknown: hello", decode.decodeThread(50000, 9000, text, "", -1));
         }
 
         [Fact]
