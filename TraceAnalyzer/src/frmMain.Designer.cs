@@ -914,7 +914,7 @@ namespace TraceAnalyzer
             this.dgvTurnDetails.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvTurnDetails.Size = new System.Drawing.Size(942, 420);
             this.dgvTurnDetails.TabIndex = 0;
-            this.dgvTurnDetails.CellMouseEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvThreadDetails_CellMouseEnter);
+            this.dgvTurnDetails.CellMouseEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTurnDetails_CellMouseEnter);
             this.dgvTurnDetails.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvTurnDetails_ColumnHeaderMouseClick);
             this.dgvTurnDetails.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvTurnDetails_DataBindingComplete);
             this.dgvTurnDetails.SelectionChanged += new System.EventHandler(this.dgvTurnDetails_SelectionChanged);

@@ -122,7 +122,7 @@ namespace TraceAnalyzer
          dgvTurnDetails.Columns[currentColumn].Visible=false;
       }
 
-      private void dgvThreadDetails_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
+      private void dgvTurnDetails_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
       {
          currentColumn = e.ColumnIndex;
       }
@@ -342,7 +342,7 @@ namespace TraceAnalyzer
                 // Turns are matched in either direction between the two IPs of the chosen pair.
                 if ((t.requestIP == nodePair.ip01 & t.responseIP == nodePair.ip02) ||
                     (t.requestIP == nodePair.ip02 & t.responseIP == nodePair.ip01)) {
-                   updateturnThread(turnThreads, t.ipProtocol, t.requestPort, t.responsePort, t.requestBytes + t.responseBytes, t.appTurnWeight, t.turnState, t.requestAppStart, t.requestAppEnd, t.responseAppStart, t.responseAppEnd);
+                   updateTurnThread(turnThreads, t.ipProtocol, t.requestPort, t.responsePort, t.requestBytes + t.responseBytes, t.appTurnWeight, t.turnState, t.requestAppStart, t.requestAppEnd, t.responseAppStart, t.responseAppEnd);
                 }
              }
 
@@ -380,8 +380,8 @@ namespace TraceAnalyzer
                    // start.
                    tt.predictedStart = overlapTurnThread.predictedStart + (intraTurnProportion * overlapTurnThread.predictedDuration);
                 }else{
-                   //---   predict the inter-turn delay based on the last orginal endtime
-                   precedingTurnThread = getPrededingTurnThread(turnThreads, k, tt.originalStart);
+                   //---   predict the inter-turn delay based on the last original end time
+                   precedingTurnThread = getPrecedingTurnThread(turnThreads, k, tt.originalStart);
                    if (precedingTurnThread != null) {
                       // The original gap to the preceding thread is kept unchanged and is added
                       // after that thread's predicted end, so a slower prediction pushes later
@@ -518,7 +518,7 @@ namespace TraceAnalyzer
        /// start. It returns null for the first thread, and the result's end may lie after the
        /// start.
        /// </summary>
-       private TurnThread getPrededingTurnThread(List<TurnThread> turnThreads, int turnThreadIndex, double start)
+       private TurnThread getPrecedingTurnThread(List<TurnThread> turnThreads, int turnThreadIndex, double start)
       {
          TurnThread closestTurnThread;
          if (turnThreads.Count > 0 & turnThreadIndex > 0) {
@@ -541,7 +541,7 @@ namespace TraceAnalyzer
       /// direction, or else starts a new thread. Request-only turns add no tier delay. Full turns
       /// add the server gap between the request end and the response start.
       /// </summary>
-      private void updateturnThread(List<TurnThread> turnThreads, string ipType, int port01, int port02, int bytes, int appTurnWeight, packetAnalyzer.TurnState turnState, double appStart01, double appEnd01, double appStart02, double appEnd02)
+      private void updateTurnThread(List<TurnThread> turnThreads, string ipType, int port01, int port02, int bytes, int appTurnWeight, packetAnalyzer.TurnState turnState, double appStart01, double appEnd01, double appStart02, double appEnd02)
       {
          //---   adds a turn to the list of turnThreads
          bool foundTurnThread;
@@ -799,7 +799,7 @@ namespace TraceAnalyzer
                      nodePairIndex = 0;
                      foreach (packetAnalyzer.NodePair np in turnProcessor.NodePairs) {
                         if ((ip_01 == np.ip01 & ip_02 == np.ip02) | (ip_01 == np.ip02 & ip_02 == np.ip01)) {
-                           dvr.DefaultCellStyle.BackColor = helperUtilities.getBackgoundColorByIndex(nodePairIndex);
+                           dvr.DefaultCellStyle.BackColor = helperUtilities.getBackgroundColorByIndex(nodePairIndex);
                            break;
                         }
                         nodePairIndex++;
@@ -817,7 +817,7 @@ namespace TraceAnalyzer
                      // whose port is not listed keep their current colour.
                      foreach (int i in tp.ServerPorts) {
                         if (port == i) {
-                           dvr.DefaultCellStyle.BackColor = helperUtilities.getBackgoundColorByIndex(index);
+                           dvr.DefaultCellStyle.BackColor = helperUtilities.getBackgroundColorByIndex(index);
                            break;
                         }
                         index++;

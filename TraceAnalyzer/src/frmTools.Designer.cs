@@ -78,7 +78,7 @@ namespace TraceAnalyzer
             this.cbImportType.Name = "cbImportType";
             this.cbImportType.Size = new System.Drawing.Size(144, 21);
             this.cbImportType.TabIndex = 4;
-            this.cbImportType.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.cbImportType.SelectedIndexChanged += new System.EventHandler(this.cbImportType_SelectedIndexChanged);
             // 
             // label2
             // 

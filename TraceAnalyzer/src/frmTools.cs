@@ -86,7 +86,7 @@ namespace TraceAnalyzer
             cbImportType.Items.Add(nextItem);
         }
 
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbImportType_SelectedIndexChanged(object sender, EventArgs e)
         {
 
         }
@@ -103,7 +103,7 @@ namespace TraceAnalyzer
 
             try
             {
-                // Convert all files using Wireshap's editcap.exe utility
+                // Convert all files using Wireshark's editcap.exe utility
                 //
                 // -v - make the output verbose
                 // -d - remove duplicate packets

@@ -154,7 +154,7 @@ namespace TraceAnalyzer
             return _curveShapes[index % _curveShapes.Length];
         }
 
-        public static Color getBackgoundColorByIndex(int index)
+        public static Color getBackgroundColorByIndex(int index)
         {
             return _backgroundColors[index % _backgroundColors.Length];
         }

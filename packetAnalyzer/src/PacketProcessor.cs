@@ -53,7 +53,7 @@ namespace packetAnalyzer
             get { return this._deltaTime; }
         }
 
-        public double durationNoTrailingkAck
+        public double durationNoTrailingAck
         {
             get { return this._deltaTimeNoTrailingAck; }
         }
@@ -364,7 +364,7 @@ namespace packetAnalyzer
 
             if (payload.Length > 0)
             {
-                // Keeps the time of the last packet with payload, so durationNoTrailingkAck leaves
+                // Keeps the time of the last packet with payload, so durationNoTrailingAck leaves
                 // out trailing empty ACKs; it stays 0 when no packet has payload.
                 this._deltaTimeNoTrailingAck = deltaTime;
             }

@@ -152,11 +152,11 @@ namespace TraceAnalyzer.Tests
             node.SelectedIndex = 0;
             port.SelectedIndex = 0;
             control<RadioButton>("rbTurnColorType").Checked = true;
-            Assert.Equal(helperUtilities.getBackgoundColorByIndex(0), grid.Rows[0].DefaultCellStyle.BackColor);
-            Assert.Equal(helperUtilities.getBackgoundColorByIndex(1), grid.Rows[1].DefaultCellStyle.BackColor);
+            Assert.Equal(helperUtilities.getBackgroundColorByIndex(0), grid.Rows[0].DefaultCellStyle.BackColor);
+            Assert.Equal(helperUtilities.getBackgroundColorByIndex(1), grid.Rows[1].DefaultCellStyle.BackColor);
             control<RadioButton>("rbTurnColorNodes").Checked = true;
-            Assert.Equal(helperUtilities.getBackgoundColorByIndex(1), grid.Rows[1].DefaultCellStyle.BackColor);
-            Assert.Equal(helperUtilities.getBackgoundColorByIndex(0), grid.Rows[2].DefaultCellStyle.BackColor);
+            Assert.Equal(helperUtilities.getBackgroundColorByIndex(1), grid.Rows[1].DefaultCellStyle.BackColor);
+            Assert.Equal(helperUtilities.getBackgroundColorByIndex(0), grid.Rows[2].DefaultCellStyle.BackColor);
         }
 
         [Fact]
@@ -386,9 +386,9 @@ namespace TraceAnalyzer.Tests
             Assert.Null(find("getOverLapTurnThread", 0, 1.0));
 
             // The preceding thread is the earlier one that ended last.
-            Assert.Same(threads[1], find("getPrededingTurnThread", 3, 5.0));
-            Assert.Same(threads[0], find("getPrededingTurnThread", 1, 5.0));
-            Assert.Null(find("getPrededingTurnThread", 0, 5.0));
+            Assert.Same(threads[1], find("getPrecedingTurnThread", 3, 5.0));
+            Assert.Same(threads[0], find("getPrecedingTurnThread", 1, 5.0));
+            Assert.Null(find("getPrecedingTurnThread", 0, 5.0));
         }
 
         [Theory]

@@ -98,7 +98,7 @@ namespace TraceAnalyzer.Tests
             Assert.Equal(80, byPort.port02);
             Assert.Equal(0.07, byPort.latency, 6);
             Assert.Equal(1.3, cp.duration, 6);
-            Assert.Equal(1.2, cp.durationNoTrailingkAck, 6);
+            Assert.Equal(1.2, cp.durationNoTrailingAck, 6);
         }
 
         [Fact]
