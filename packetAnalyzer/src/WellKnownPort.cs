@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Web;
 using System.Xml;
 using System.Data;
 using System.IO;
-using System.Web.UI;
-using System.Web.UI.WebControls;
-using System.Runtime;
 
 namespace packetAnalyzer
 {
