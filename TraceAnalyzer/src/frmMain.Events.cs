@@ -13,8 +13,7 @@ namespace TraceAnalyzer
 
 		private void cbPortLevelDetail_CheckedChanged(object sender, System.EventArgs e)
 		{
-         string traceFilePath;
-         traceFilePath = currentDirectory + "\\" + _selectTraceFile;
+         string traceFilePath = currentDirectory + "\\" + _selectTraceFile;
          showConversationList(traceFilePath, false);
 		}
 
@@ -223,7 +222,7 @@ namespace TraceAnalyzer
       private void lbTraceFiles_DragEnter(object sender, DragEventArgs e)
       {
          try {
-            if (e.Data.GetDataPresent(DataFormats.FileDrop, false) == true)            {
+            if (e.Data.GetDataPresent(DataFormats.FileDrop, false))            {
                // Only a single dropped .pcap file is accepted. The extension check is
                // case-sensitive.
                if (((string[])e.Data.GetData(DataFormats.FileDrop)).Length == 1) {
@@ -287,8 +286,7 @@ namespace TraceAnalyzer
 	{
 			// An empty selection is ignored without any message.
 			if (traceFileName.Trim().Length > 0) {
-				string traceFilePath;
-			traceFilePath = currentDirectory + "\\" + traceFileName;
+				string traceFilePath = currentDirectory + "\\" + traceFileName;
 			if (System.IO.File.Exists(traceFilePath)) {
 				try {
 					 // The path is quoted so that directories containing spaces are passed to
@@ -318,16 +316,12 @@ namespace TraceAnalyzer
       {
           //---   predicts the duration of the tier
 
-          string traceFilePath;
-          traceFilePath = currentDirectory + "\\" + _selectTraceFile;
+          string traceFilePath = currentDirectory + "\\" + _selectTraceFile;
           packetAnalyzer.TurnProcessor turnProcessor = packetAnalyzer.TurnProcessorCache.processTrace(traceFilePath, false);
           if (cbSPNodePair.SelectedIndex != -1) {
-             packetAnalyzer.NodePair nodePair;
-             nodePair = turnProcessor.NodePairs[cbSPNodePair.SelectedIndex];
-             double originalTierDuration;
-             originalTierDuration = nodePair.end - nodePair.start;
-             double originalTraceDuration;
-             originalTraceDuration = 0;
+             packetAnalyzer.NodePair nodePair = turnProcessor.NodePairs[cbSPNodePair.SelectedIndex];
+             double originalTierDuration = nodePair.end - nodePair.start;
+             double originalTraceDuration = 0;
              // The trace duration is taken as the latest node-pair end and starts from 0, so a
              // trace with no node pairs reports 0.
              foreach (packetAnalyzer.NodePair np in turnProcessor.NodePairs) {
@@ -335,8 +329,7 @@ namespace TraceAnalyzer
                    originalTraceDuration = np.end;
                 }
              }
-             List<TurnThread> turnThreads;
-             turnThreads = new List<TurnThread>();
+             List<TurnThread> turnThreads = new List<TurnThread>();
              foreach (packetAnalyzer.Turn t in turnProcessor.Turns) {
                 // Turns are matched in either direction between the two IPs of the chosen pair.
                 if ((t.requestIP == nodePair.ip01 & t.responseIP == nodePair.ip02) ||
@@ -351,10 +344,8 @@ namespace TraceAnalyzer
              double timeToNextTurn;
              double bandwidthLimit;
 
-             double predictedTierDuration;
-             predictedTierDuration = 0;
-             int k;
-             k = 0;
+             double predictedTierDuration = 0;
+             int k = 0;
              // Threads are processed in list order, which is the order they were first seen among
              // the turns. Overlap and preceding lookups only search earlier indices, so each one
              // reads predicted values that were already set in this loop.
@@ -399,11 +390,10 @@ namespace TraceAnalyzer
                 // dividing by zero, when a window was parsed (a parse failure returns -1), and
                 // when the thread moves more bytes than one window holds.
                 if (nudPLatency.Value>0 && parseTCPWindow(cbPTCPWindow.Text) > 0 && parseTCPWindow(cbPTCPWindow.Text) < tt.bytes) {
-                   double windowBandWidthLimit;
                    // The window-limited rate is window bits divided by latency in seconds.
                    // Example: a 64 KB window (64,000 bytes) at 100 ms gives 64000*8/0.1 =
                    // 5,120,000 bit/s.
-                   windowBandWidthLimit =parseTCPWindow(cbPTCPWindow.Text)*8/((double)nudPLatency.Value/1000);
+                   double windowBandWidthLimit = parseTCPWindow(cbPTCPWindow.Text)*8/((double)nudPLatency.Value/1000);
                    // Only TCP threads are capped by the window, and the cap only ever lowers the
                    // selected bandwidth, never raises it.
                    if (bandwidthLimit > windowBandWidthLimit & tt.ipType =="tcp") {
@@ -415,7 +405,7 @@ namespace TraceAnalyzer
                 // tier delays plus one latency per weighted turn. Example: 1,000,000 bytes at 10
                 // Mbps is 0.8 s, and with 20 weighted turns at 50 ms latency that adds 1.0 s
                 // before the delays are added.
-                tt.predictedDuration = (tt.bytes*8d/bandwidthLimit )  + tt.interTurnDelay + tt.tierDelay + ((double)tt.weightTurns * (double)nudPLatency.Value / 1000);
+                tt.predictedDuration = (tt.bytes*8d/bandwidthLimit )  + tt.interTurnDelay + tt.tierDelay + (tt.weightTurns * (double)nudPLatency.Value / 1000);
                 tt.predictedEnd = tt.predictedStart + tt.predictedDuration;
                 if (predictedTierDuration < tt.predictedEnd) {
                    predictedTierDuration = tt.predictedEnd;
@@ -454,11 +444,9 @@ namespace TraceAnalyzer
       /// </summary>
       private long parseBandwidth(string bandwidth)
       {
-         string[] items;
-         items = bandwidth.Split(' ') ;
+         string[] items = bandwidth.Split(' ');
          if (items.Length == 2) {
-            double value;
-            value = 0;
+            double value = 0;
             if (double.TryParse(items[0], out value)) {
                switch (items[1].ToUpper()) {
                   case "KBPS":
@@ -479,17 +467,15 @@ namespace TraceAnalyzer
        /// </summary>
        private int parseTCPWindow(string TCPWindow)
       {
-         string[] items;
-         items = TCPWindow.Split(' ');
+         string[] items = TCPWindow.Split(' ');
          if (items.Length == 2) {
-            int value;
-            value = 0;
+            int value = 0;
             if (int.TryParse(items[0], out value)) {
                switch (items[1].ToUpper()) {
                   case "KB":
-                     return (int)(value * 1000);
+                     return value * 1000;
                   case "MB":
-                     return (int)(value * 1000 * 1000);
+                     return value * 1000 * 1000;
                }
             }
          }
@@ -501,8 +487,7 @@ namespace TraceAnalyzer
        /// </summary>
        private TurnThread getOverLapTurnThread(List<TurnThread> turnThreads, int turnThreadIndex, double start)
       {
-         int i;
-         i = 0;
+         int i = 0;
          //---   we are only interested in turn threads to the left
          while (i < turnThreadIndex) {
             if (turnThreads[i].originalStart <= start & turnThreads[i].originalEnd >= start) {
@@ -522,8 +507,7 @@ namespace TraceAnalyzer
          TurnThread closestTurnThread;
          if (turnThreads.Count > 0 & turnThreadIndex > 0) {
             closestTurnThread = turnThreads[0];
-            int i;
-            i = 0;
+            int i = 0;
             //---   we are only interested in turn threads to the left
             while (i < turnThreadIndex ) {
                if (start - turnThreads[i].originalEnd < start - closestTurnThread.originalEnd) {
@@ -543,25 +527,17 @@ namespace TraceAnalyzer
       private void updateTurnThread(List<TurnThread> turnThreads, string ipType, int port01, int port02, int bytes, int appTurnWeight, packetAnalyzer.TurnState turnState, double appStart01, double appEnd01, double appStart02, double appEnd02)
       {
          //---   adds a turn to the list of turnThreads
-         bool foundTurnThread;
-         foundTurnThread = false;
-         double start;
-         double end;
-         double duration;
-         double tierDelay;
-         start = 0;
-         end = 0;
-         tierDelay = 0;
-         duration = 0;
+         bool foundTurnThread = false;
+         double start = 0;
+         double end = 0;
+         double tierDelay = 0;
          if (turnState == packetAnalyzer.TurnState.Request) {
             start = appStart01;
             end = appEnd01;
-            duration = appEnd01 - appStart01;
          } else {
             start = appStart01;
             end = appEnd02;
             tierDelay = appStart02 - appEnd01;
-            duration = (appEnd02 - appStart01);
          }
 
          foreach (TurnThread ct in turnThreads) {
@@ -590,8 +566,7 @@ namespace TraceAnalyzer
             }
          }
          if (!foundTurnThread) {
-            TurnThread ct;
-            ct = new TurnThread();
+            TurnThread ct = new TurnThread();
             ct.ipType = ipType;
             ct.port01 = port01;
             ct.port02 = port02;
@@ -637,7 +612,7 @@ namespace TraceAnalyzer
       private void dgvTraceFiles_DragEnter(object sender, DragEventArgs e)
       {
          try {
-            if (e.Data.GetDataPresent(DataFormats.FileDrop, false) == true ) {
+            if (e.Data.GetDataPresent(DataFormats.FileDrop, false)) {
                if (((string[])e.Data.GetData(DataFormats.FileDrop)).Length == 1) {
                   string fileName = ((string[])e.Data.GetData(DataFormats.FileDrop))[0];
                   System.IO.FileInfo fi = new System.IO.FileInfo(fileName);
@@ -684,13 +659,12 @@ namespace TraceAnalyzer
          // Sizes use decimal units and integer division, so a file under 1000 bytes shows
          // "0 KB".
          if (newFI.Length > 1000000) {
-            fileSize = ((int)(newFI.Length / 1000000)).ToString("N0") + " MB";
+            fileSize = (newFI.Length / 1000000).ToString("N0") + " MB";
          }else{
-            fileSize =((int)(newFI.Length / 1000)).ToString("N0")+ " KB";
+            fileSize = (newFI.Length / 1000).ToString("N0") + " KB";
          }
-         string traceFileName;
          // Only the case-insensitive ".pcap" at the end of the name is removed.
-         traceFileName = System.Text.RegularExpressions.Regex.Replace(newFI.Name, "\\.pcap$", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+         string traceFileName = System.Text.RegularExpressions.Regex.Replace(newFI.Name, "\\.pcap$", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
          string[] row = new string[] {traceFileName,fileSize};
          dgvTraceFiles.Rows.Add(row);
          return traceFileName;
@@ -767,11 +741,11 @@ namespace TraceAnalyzer
 
       private void colorizeTurnChart()
       {
-         if (rbTurnColorNone.Checked == true) {
+         if (rbTurnColorNone.Checked) {
             colorizeTurnChart(0);
-         }else if (rbTurnColorNodes.Checked == true) {
+         }else if (rbTurnColorNodes.Checked) {
             colorizeTurnChart(1);
-         }else if (rbTurnColorType.Checked == true) {
+         }else if (rbTurnColorType.Checked) {
             colorizeTurnChart(2);
          }
       }
@@ -787,15 +761,13 @@ namespace TraceAnalyzer
                   //---   color by node pair
                   case 1:
                      //---   attempt to get the node pair
-                     string traceFilePath;
-                     traceFilePath = currentDirectory + "\\" + _selectTraceFile;
+                     string traceFilePath = currentDirectory + "\\" + _selectTraceFile;
                      // The cached processor is requested for every row. Node-pair order sets the
                      // colour index, so colours match the order of cbSPNodePair.
                      packetAnalyzer.TurnProcessor turnProcessor = packetAnalyzer.TurnProcessorCache.processTrace(traceFilePath,false) ;
                      string ip_01 = (string)dvr.Cells[dgvTurnDetails.Columns["dgvcTurnIp01"].Index].Value;
                      string ip_02 = (string)dvr.Cells[dgvTurnDetails.Columns["dgvcTurnIp02"].Index].Value;
-                     int nodePairIndex;
-                     nodePairIndex = 0;
+                     int nodePairIndex = 0;
                      foreach (packetAnalyzer.NodePair np in turnProcessor.NodePairs) {
                         if ((ip_01 == np.ip01 & ip_02 == np.ip02) | (ip_01 == np.ip02 & ip_02 == np.ip01)) {
                            dvr.DefaultCellStyle.BackColor = helperUtilities.getBackgroundColorByIndex(nodePairIndex);
@@ -807,8 +779,7 @@ namespace TraceAnalyzer
                   //---   color by port
                   case 2:
                      //---   attempt to get the node pair
-                     string traceFile;
-                     traceFile = currentDirectory + "\\" + _selectTraceFile;
+                     string traceFile = currentDirectory + "\\" + _selectTraceFile;
                      packetAnalyzer.TurnProcessor tp = packetAnalyzer.TurnProcessorCache.processTrace(traceFile,false);
                      int port = (int)dvr.Cells[dgvTurnDetails.Columns["dgvcTurnPort02"].Index].Value;
                      int index = 0;
@@ -835,29 +806,23 @@ namespace TraceAnalyzer
          System.Data.DataView dv;
          if (dgvTurnDetails.DataSource != null) {
             dv = (System.Data.DataView)(dgvTurnDetails.DataSource);
-            string filter;
-
-            filter = getTurnFilter();
+            string filter = getTurnFilter();
             // Work only happens when the filter actually changes, which avoids re-filtering,
             // recolouring and losing the scroll position.
             if (filter != dv.RowFilter) {
                int previousTurnId=0;
                if (dgvTurnDetails.SelectedRows.Count==1) {
-                  DataGridViewRow dvr;
-                  dvr = dgvTurnDetails.SelectedRows[0];
-                  {
-                     if (dgvTurnDetails.SelectedCells.Count > 0) {
-                        // A previous id of 0 is used when nothing was selected. The fallback below
-                        // then selects the first row with an id of at least 0.
-                        previousTurnId = (int)dvr.Cells[0].Value;
-                     }
+                  DataGridViewRow dvr = dgvTurnDetails.SelectedRows[0];
+                  if (dgvTurnDetails.SelectedCells.Count > 0) {
+                     // A previous id of 0 is used when nothing was selected. The fallback below
+                     // then selects the first row with an id of at least 0.
+                     previousTurnId = (int)dvr.Cells[0].Value;
                   }
                }
 
                dv.RowFilter = filter;
                dgvTurnDetails.DataSource = dv;
-               int total;
-               total = 0;
+               int total = 0;
                // The displayed total is the sum of the turn weights, not the row count.
                foreach (System.Data.DataRow dr in dv.ToTable().Rows) {
                   if (dr["appTurnWeight"] != null) {
@@ -867,8 +832,7 @@ namespace TraceAnalyzer
                lTurnTotalTurns.Text=total.ToString("N0") + " displayed";
                setTurnWarnings();
                colorizeTurnChart();
-               bool rowsSelected;
-               rowsSelected = false;
+               bool rowsSelected = false;
                foreach (System.Windows.Forms.DataGridViewRow dvr in dgvTurnDetails.Rows) {
                   if ((int)dvr.Cells[0].Value == previousTurnId) {
                      dvr.Selected = true;
@@ -878,7 +842,7 @@ namespace TraceAnalyzer
                   }
                }
                //---   this makes the matches item sticky with the new sticky...
-               if (rowsSelected==false) {
+               if (!rowsSelected) {
                   foreach (System.Windows.Forms.DataGridViewRow dvr in dgvTurnDetails.Rows) {
                      if ((int)dvr.Cells[0].Value >= previousTurnId) {
                         dvr.Selected = true;
@@ -900,25 +864,19 @@ namespace TraceAnalyzer
          System.Data.DataView dv;
          if (dgvTurnDetails.DataSource != null) {
             dv = (System.Data.DataView)(dgvTurnDetails.DataSource);
-            string filter;
-
-            filter = getTurnFilter();
+            string filter = getTurnFilter();
             if (filter != dv.RowFilter) {
                int previousTurnId=0;
                if (dgvTurnDetails.SelectedRows.Count==1) {
-                  DataGridViewRow dvr;
-                  dvr = dgvTurnDetails.SelectedRows[0];
-                  {
-                     if (dgvTurnDetails.SelectedCells.Count > 0) {
-                        previousTurnId = (int)dvr.Cells[0].Value;
-                     }
+                  DataGridViewRow dvr = dgvTurnDetails.SelectedRows[0];
+                  if (dgvTurnDetails.SelectedCells.Count > 0) {
+                     previousTurnId = (int)dvr.Cells[0].Value;
                   }
                }
 
                dv.RowFilter = filter;
                dgvTurnDetails.DataSource = dv;
-               int total;
-               total = 0;
+               int total = 0;
                foreach (System.Data.DataRow dr in dv.ToTable().Rows) {
                   if (dr["appTurnWeight"] != null) {
                      total += (int)dr["appTurnWeight"];
@@ -927,8 +885,7 @@ namespace TraceAnalyzer
                lTurnTotalTurns.Text=total.ToString("N0") + " displayed";
                setTurnWarnings();
                colorizeTurnChart();
-               bool rowsSelected;
-               rowsSelected = false;
+               bool rowsSelected = false;
                foreach (System.Windows.Forms.DataGridViewRow dvr in dgvTurnDetails.Rows) {
                   if ((int)dvr.Cells[0].Value == previousTurnId) {
                      dvr.Selected = true;
@@ -938,7 +895,7 @@ namespace TraceAnalyzer
                   }
                }
                //---   this makes the matches item sticky with the new sticky...
-               if (rowsSelected==false) {
+               if (!rowsSelected) {
                   foreach (System.Windows.Forms.DataGridViewRow dvr in dgvTurnDetails.Rows) {
                      if ((int)dvr.Cells[0].Value >= previousTurnId) {
                         dvr.Selected = true;
@@ -953,18 +910,14 @@ namespace TraceAnalyzer
          }
       }
       private string getTurnFilter() {
-         string filter;
-         filter = "";
+         string filter = "";
 
          try {
             //---    extract IP from combo
             if (cbTurnFilterNode.SelectedIndex > 0) {
-               string[] ips;
-               ips = ((comboItem)cbTurnFilterNode.SelectedItem).value.Split(':');
-               string ip01;
-               ip01 = "";
-               string ip02;
-               ip02 = "";
+               string[] ips = ((comboItem)cbTurnFilterNode.SelectedItem).value.Split(':');
+               string ip01 = "";
+               string ip02 = "";
                if (ips.Length == 2) {
                   ip01 = ips[0].Trim().Replace("'", "''");
                   ip02 = ips[1].Trim().Replace("'", "''");
@@ -974,8 +927,7 @@ namespace TraceAnalyzer
 
             //---   extract port from combo
             if (cbTurnFilterPort.SelectedIndex > 0) {
-               int port;
-               port = 0;
+               int port = 0;
                // Port text that is not numeric is skipped without any message, leaving only the
                // node condition.
                if (int.TryParse(cbTurnFilterPort.Text, out port)) {
@@ -994,12 +946,10 @@ namespace TraceAnalyzer
 
       private void tsslMain_TextChanged(object sender, EventArgs e)
       {
-         System.Diagnostics.Process process = System.Diagnostics.Process.GetCurrentProcess();
-         long bytes;
-         bytes = process.WorkingSet64;
+         long bytes = System.Diagnostics.Process.GetCurrentProcess().WorkingSet64;
          // The working set is shown in decimal megabytes and is updated whenever the status text
          // changes.
-         tsslMainMB.Text = ((int)(bytes / 1000000)).ToString("N0") + " MB";
+         tsslMainMB.Text = (bytes / 1000000).ToString("N0") + " MB";
       }
 
 

@@ -390,7 +390,7 @@ namespace TraceAnalyzer
                         sb.AppendLine("<table border=0 cellpadding=2 bgcolor=darkblue><tr><td ><font color='White'><b>HTTP Status</b></font></td><td ><font color='White'><b>Count</b></font></td></tr>");
                         for (int i = 0; i < ce.slResponseStatusCode.Count; i++)
                         {
-                            sb.AppendLine("<tr><td align=\"Right\" bgcolor=white>" + ((int)ce.slResponseStatusCode.GetKey(i)).ToString() + "</td><td align=\"Right\" bgcolor=white>" + ((int)ce.slResponseStatusCode.GetByIndex(i)).ToString() + "</td></tr>");
+                            sb.AppendLine("<tr><td align=\"Right\" bgcolor=white>" + ce.slResponseStatusCode.GetKey(i).ToString() + "</td><td align=\"Right\" bgcolor=white>" + ce.slResponseStatusCode.GetByIndex(i).ToString() + "</td></tr>");
                         }
                         sb.AppendLine("</table>");
                     }
@@ -787,8 +787,7 @@ namespace TraceAnalyzer
                                         }
                                     }
 
-                                    string cName;
-                                    cName = packetAnalyzer.util.toIPProtocol(ts.ipProtocolNumber) + ":" + helperUtilities.resolveToFriendlyName(ts.IP01) + " to " + helperUtilities.resolveToFriendlyName(ts.IP02);
+                                    string cName = packetAnalyzer.util.toIPProtocol(ts.ipProtocolNumber) + ":" + helperUtilities.resolveToFriendlyName(ts.IP01) + " to " + helperUtilities.resolveToFriendlyName(ts.IP02);
                                     LineItem myCurve;
                                     if (this.cbTSShowSymbols.Checked)
                                     {
@@ -819,7 +818,7 @@ namespace TraceAnalyzer
                     // it is open.
                     if (maxCurvesExceeded)
                     {
-                        MessageBox.Show("Maximum number of time series were exceeded. A maximum of " + 16.ToString() + " series can be graphed. This trace has " + curveCounter.ToString() + " series. Select an individual conversation to graph any missing conversations", "Maximum Number of Series Exceeded", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show("Maximum number of time series were exceeded. A maximum of 16 series can be graphed. This trace has " + curveCounter.ToString() + " series. Select an individual conversation to graph any missing conversations", "Maximum Number of Series Exceeded", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
 
                     if (t.packetProcessingErrors > 0)

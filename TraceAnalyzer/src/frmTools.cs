@@ -70,20 +70,11 @@ namespace TraceAnalyzer
             this.cbImportType.DisplayMember = "displayItem";
             this.cbImportType.ValueMember = "valueItem";
 
-            listItemValuePair nextItem;
-
             // Each value must equal an upper-cased FileInfo.Extension, including the dot.
-            nextItem = new listItemValuePair(".BFR", "BFR - Network Instruments Observer V9");
-            cbImportType.Items.Add(nextItem);
-
-            nextItem = new listItemValuePair(".CAP", "CAP - Old Wireshark");
-            cbImportType.Items.Add(nextItem);
-
-            nextItem = new listItemValuePair(".ENC", "ENC - Network Sniffer");
-            cbImportType.Items.Add(nextItem);
-
-            nextItem = new listItemValuePair(".PCAP", "PCAP - Wireshark");
-            cbImportType.Items.Add(nextItem);
+            cbImportType.Items.Add(new listItemValuePair(".BFR", "BFR - Network Instruments Observer V9"));
+            cbImportType.Items.Add(new listItemValuePair(".CAP", "CAP - Old Wireshark"));
+            cbImportType.Items.Add(new listItemValuePair(".ENC", "ENC - Network Sniffer"));
+            cbImportType.Items.Add(new listItemValuePair(".PCAP", "PCAP - Wireshark"));
         }
 
         private void cbImportType_SelectedIndexChanged(object sender, EventArgs e)
