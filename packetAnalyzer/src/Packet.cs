@@ -80,9 +80,7 @@ namespace packetAnalyzer
         /// </summary>
         public static string decodeThread(byte[] data)
         {
-            string output = "";
-                output = simpleClearText(data);
-            return output;
+            return simpleClearText(data);
         }
 
         private static string httpDecode(byte[] bytes)
@@ -307,7 +305,7 @@ namespace packetAnalyzer
                 c.payloadSeen = payload.Length > 0;
                 // A new Conversation starts with tcpSYNTime at -1, so this test is always true
                 // here. A SYN-ACK seen first records tcpSYNACKTime without a SYN time.
-                if (ipProtocolNumber == 6 && c.tcpSYNTime == -1)
+                if (ipProtocolNumber == (int)ProtocolType.Tcp && c.tcpSYNTime == -1)
                 {
                     if (ipInfo.Syn && !ipInfo.Ack)
                     {
@@ -348,7 +346,7 @@ namespace packetAnalyzer
                 // Latency is computed once only. The steps run in order: first SYN, then SYN-ACK,
                 // then the first ACK after both. When only a SYN-ACK was recorded, a later SYN
                 // fills tcpSYNTime, but tcpSYNACKTime stays earlier, so m1 can be negative.
-                if (ipProtocolNumber == 6 && c.latency == -1)
+                if (ipProtocolNumber == (int)ProtocolType.Tcp && c.latency == -1)
                 {
                     if (c.tcpSYNTime == -1)
                     {

@@ -59,8 +59,8 @@ namespace packetAnalyzer
             // written into that entry.
             wkpDetail wkpd = wellKnownPort.getWkpDetailCached(port01, port02, ipProtocolNumber);
 
-            // 1 is the ICMP protocol number; echo type overrides the port-based direction.
-            if (ipProtocolNumber == 1)
+            // For ICMP the echo type overrides the port-based direction.
+            if (ipProtocolNumber == (int)PacketDotNet.ProtocolType.Icmp)
             {
                 if (ipInfo.ICMPEchoRequest)
                     wkpd.packetDirection = wellKnownPort.packetDirection.request;

@@ -183,9 +183,7 @@ namespace packetAnalyzer
             }
             
             // see if we have well-known ports
-            wellKnownPortInfo wkpiFromPort;
-
-            wkpiFromPort = findPort(fromPort, ip_prot);
+            wellKnownPortInfo wkpiFromPort = findPort(fromPort, ip_prot);
             wellKnownPortInfo wkpiToPort = findPort(toPort, ip_prot);
 
             // When both ends use the same listed port, the packet is treated as a request.

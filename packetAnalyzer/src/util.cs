@@ -17,9 +17,9 @@ namespace packetAnalyzer
         {
             switch (ipProtocolNumber)
             {
-                case 1: return "icmp";
-                case 6: return "tcp";
-                case 17: return "udp";
+                case (int)PacketDotNet.ProtocolType.Icmp: return "icmp";
+                case (int)PacketDotNet.ProtocolType.Tcp: return "tcp";
+                case (int)PacketDotNet.ProtocolType.Udp: return "udp";
                 default: return ipProtocolNumber.ToString();
             }
         }
