@@ -26,8 +26,6 @@ namespace packetAnalyzer
         /// not assume TCP flags are set.
         /// </summary>
         internal abstract void processPacket(int ipProtocolNumber, string ip01, string ip02, int port01, int port02, int bytes, Byte[] payload, double deltaTime, IpInfo ipInfo, int packetNumber);
-        private EventHandler processingMilestoneDelegate;
-        private EventHandler processingCompleteDelegate;
 
         private List<NodePair> _NodePairs = new List<NodePair>();
         public List<NodePair> NodePairs { get { return this._NodePairs; } }
@@ -144,8 +142,8 @@ namespace packetAnalyzer
                     // Raises the milestone event every 500 frames, for example at frames 500, 1000
                     // and 1500, so a listener can report progress or set abortProcessing.
                     if (_packetNumber % 500 == 0)
-                        if (processingMilestoneDelegate != null)
-                            processingMilestoneDelegate(this, new EventArgs());
+                        if (processingMilestone != null)
+                            processingMilestone(this, new EventArgs());
 
                     // Abort is checked only after the counters are bumped, so the frame that sees
                     // the flag is counted but not decoded.
@@ -284,8 +282,8 @@ namespace packetAnalyzer
 
             // Raised after every run that opened the device, including aborted runs and runs that
             // hit the outer error.
-            if (processingCompleteDelegate != null)
-                processingCompleteDelegate(this, new EventArgs());
+            if (processingComplete != null)
+                processingComplete(this, new EventArgs());
 
         } // processTrace
 
@@ -380,58 +378,8 @@ namespace packetAnalyzer
         {
         }
 
-        public event EventHandler processingMilestone
-        {
-            // Lock-free subscribe: retries Combine until no other thread has changed the delegate
-            // between the read and the CompareExchange.
-            add
-            {
-                EventHandler handler = processingMilestoneDelegate;
-                EventHandler _prior;
-                do
-                {
-                    _prior = handler;
-                    EventHandler next = (EventHandler)System.Delegate.Combine(_prior, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref processingMilestoneDelegate, next, _prior);
-                } while (handler != _prior);
-            }
-            remove
-            {
-                EventHandler handler = processingMilestoneDelegate;
-                EventHandler _prior;
-                do
-                {
-                    _prior = handler;
-                    EventHandler next = (EventHandler)System.Delegate.Remove(_prior, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref processingMilestoneDelegate, next, _prior);
-                } while (handler != _prior);
-            }
-        }
-        public event EventHandler processingComplete
-        {
-            add
-            {
-                EventHandler handler = processingCompleteDelegate;
-                EventHandler _prior;
-                do
-                {
-                    _prior = handler;
-                    EventHandler next = (EventHandler)System.Delegate.Combine(_prior, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref processingCompleteDelegate, next, _prior);
-                } while (handler != _prior);
-            }
-            remove
-            {
-                EventHandler handler = processingCompleteDelegate;
-                EventHandler _prior;
-                do
-                {
-                    _prior = handler;
-                    EventHandler next = (EventHandler)System.Delegate.Remove(_prior, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref processingCompleteDelegate, next, _prior);
-                } while (handler != _prior);
-            }
-        }
+        public event EventHandler processingMilestone;
+        public event EventHandler processingComplete;
 
         /// <summary>
         /// Returns the part after the last forward or back slash; Split never gives an empty array,

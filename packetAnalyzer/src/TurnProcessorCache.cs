@@ -46,8 +46,6 @@ namespace packetAnalyzer
             _cache.Clear();
         }
 
-        private static EventHandler processingMilestoneDelegate;
-        private static EventHandler processingCompleteDelegate;
 
         /// <summary>
         /// Only the most recently started processor can be aborted through abortProcessing.
@@ -92,14 +90,14 @@ namespace packetAnalyzer
 
         static void _tp_processingComplete(object sender, EventArgs e)
         {
-            if (processingCompleteDelegate != null)
-                processingCompleteDelegate(sender, e);
+            if (processingComplete != null)
+                processingComplete(sender, e);
         }
 
         static void tp_processingMilestone(object sender, EventArgs e)
         {
-            if (processingMilestoneDelegate != null)
-                processingMilestoneDelegate(sender, e);
+            if (processingMilestone != null)
+                processingMilestone(sender, e);
         }
 
         private static TurnProcessorCacheItem findInCache(string traceFile)
@@ -113,56 +111,8 @@ namespace packetAnalyzer
             return null;
         } 
         
-        public static event EventHandler processingMilestone
-        {
-            add
-            {
-                EventHandler handler = processingMilestoneDelegate;
-                EventHandler _prior;
-                do
-                {
-                    _prior = handler;
-                    EventHandler next = (EventHandler)System.Delegate.Combine(_prior, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref processingMilestoneDelegate, next, _prior);
-                } while (handler != _prior);
-            }
-            remove
-            {
-                EventHandler handler = processingMilestoneDelegate;
-                EventHandler _prior;
-                do
-                {
-                    _prior = handler;
-                    EventHandler next = (EventHandler)System.Delegate.Remove(_prior, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref processingMilestoneDelegate, next, _prior);
-                } while (handler != _prior);
-            }
-        }
-        public static event EventHandler processingComplete
-        {
-            add
-            {
-                EventHandler handler = processingCompleteDelegate;
-                EventHandler _prior;
-                do
-                {
-                    _prior = handler;
-                    EventHandler next = (EventHandler)System.Delegate.Combine(_prior, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref processingCompleteDelegate, next, _prior);
-                } while (handler != _prior);
-            }
-            remove
-            {
-                EventHandler handler = processingCompleteDelegate;
-                EventHandler _prior;
-                do
-                {
-                    _prior = handler;
-                    EventHandler next = (EventHandler)System.Delegate.Remove(_prior, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref processingCompleteDelegate, next, _prior);
-                } while (handler != _prior);
-            }
-        }
+        public static event EventHandler processingMilestone;
+        public static event EventHandler processingComplete;
 
 
 
