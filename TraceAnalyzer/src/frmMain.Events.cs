@@ -338,12 +338,6 @@ namespace TraceAnalyzer
                 }
              }
 
-             TurnThread overlapTurnThread;
-             double intraTurnProportion;
-             TurnThread precedingTurnThread;
-             double timeToNextTurn;
-             double bandwidthLimit;
-
              double predictedTierDuration = 0;
              int k = 0;
              // Threads are processed in list order, which is the order they were first seen among
@@ -356,9 +350,9 @@ namespace TraceAnalyzer
                 tt.predictedStart = tt.originalStart;
 
                 //---   line up with the predicted end of any overlapping turn thread
-                overlapTurnThread = getOverLapTurnThread(turnThreads, k, tt.originalStart);
+                TurnThread overlapTurnThread = getOverLapTurnThread(turnThreads, k, tt.originalStart);
                 if (overlapTurnThread != null) {
-                intraTurnProportion=0;
+                    double intraTurnProportion = 0;
                     // A zero-length overlapping thread would divide by zero, so the proportion
                     // stays 0 and the start lines up with that thread's predicted start.
                     if (overlapTurnThread.originalDuration>0) {
@@ -371,12 +365,12 @@ namespace TraceAnalyzer
                    tt.predictedStart = overlapTurnThread.predictedStart + (intraTurnProportion * overlapTurnThread.predictedDuration);
                 }else{
                    //---   predict the inter-turn delay based on the last original end time
-                   precedingTurnThread = getPrecedingTurnThread(turnThreads, k, tt.originalStart);
+                   TurnThread precedingTurnThread = getPrecedingTurnThread(turnThreads, k, tt.originalStart);
                    if (precedingTurnThread != null) {
                       // The original gap to the preceding thread is kept unchanged and is added
                       // after that thread's predicted end, so a slower prediction pushes later
                       // threads back.
-                      timeToNextTurn = tt.originalStart - precedingTurnThread.originalEnd;
+                      double timeToNextTurn = tt.originalStart - precedingTurnThread.originalEnd;
                       tt.predictedStart = precedingTurnThread.predictedEnd+ timeToNextTurn;
                    }
                 }
@@ -384,7 +378,7 @@ namespace TraceAnalyzer
                 //---  Bandwidth limit calculation
                 //---   since the tcp window is limited based on the latency (i.e., rate =  window/latency), the cwnd represents the
                 //---   equivalent bandwidth.
-                bandwidthLimit = parseBandwidth(cbPBandwidth.Text);
+                double bandwidthLimit = parseBandwidth(cbPBandwidth.Text);
 
                 // The window cap is only considered when latency is above zero, which avoids
                 // dividing by zero, when a window was parsed (a parse failure returns -1), and
@@ -504,9 +498,8 @@ namespace TraceAnalyzer
        /// </summary>
        private TurnThread getPrecedingTurnThread(List<TurnThread> turnThreads, int turnThreadIndex, double start)
       {
-         TurnThread closestTurnThread;
          if (turnThreads.Count > 0 & turnThreadIndex > 0) {
-            closestTurnThread = turnThreads[0];
+            TurnThread closestTurnThread = turnThreads[0];
             int i = 0;
             //---   we are only interested in turn threads to the left
             while (i < turnThreadIndex ) {
@@ -778,7 +771,7 @@ namespace TraceAnalyzer
                      break;
                   //---   color by port
                   case 2:
-                     //---   attempt to get the node pair
+                     //---   attempt to get the server port
                      string traceFile = currentDirectory + "\\" + _selectTraceFile;
                      packetAnalyzer.TurnProcessor tp = packetAnalyzer.TurnProcessorCache.processTrace(traceFile,false);
                      int port = (int)dvr.Cells[dgvTurnDetails.Columns["dgvcTurnPort02"].Index].Value;

@@ -99,24 +99,16 @@ namespace TraceAnalyzer
                 // -v - make the output verbose
                 // -d - remove duplicate packets
 
-                FileInfo sourceFile;
-
-                string extraOptions;
-
-                string arguments;
-
-                Process editcap;
-
                 foreach (string fileName in Directory.GetFiles(this.txtImportDirectory.Text))
                 {
-                    sourceFile = new FileInfo(fileName);
+                    FileInfo sourceFile = new FileInfo(fileName);
 
                     // With no type selected, SelectedItem is null and reading valueItem throws;
                     // the catch below reports it and ends the whole run.
                     if (sourceFile.Extension.ToUpper() ==
                         ((listItemValuePair)this.cbImportType.SelectedItem).valueItem)
                     {
-                        extraOptions = "";
+                        string extraOptions = "";
 
                         if (cbToolRemoveDups.Checked)
                         {
@@ -125,13 +117,13 @@ namespace TraceAnalyzer
                         // Output always goes to currentDirectory, not the source folder. With
                         // dedup on, "C:\in\a.bfr" and "C:\out" give: -v  -d   -F libpcap
                         // "C:\in\a.bfr" "C:\out\a.pcap".
-                        arguments =
+                        string arguments =
                             "-v " + extraOptions + " -F libpcap " + "\"" +
                             sourceFile + "\"" + " " + "\"" +
                             currentDirectory + "\\" +
                             (Path.ChangeExtension(sourceFile.Name, ".pcap") + "\"");
 
-                        editcap = new Process();
+                        Process editcap = new Process();
                         editcap.StartInfo.FileName = _WiresharkDirectory + "\\editcap.exe";
                         editcap.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                         editcap.StartInfo.Arguments = arguments;
