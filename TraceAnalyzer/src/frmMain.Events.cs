@@ -414,11 +414,10 @@ namespace TraceAnalyzer
              // the assumption that the rest of the trace is unaffected.
              txtPResultTraceP.Text = (originalTraceDuration + (predictedTierDuration - originalTierDuration)).ToString("0.000");
 
-             double maxBarDurations;
              // Bars are scaled to percentages of the longer of the original and predicted traces,
              // so both sets fit in 0–100. If both durations are 0, the divisions are not by a
              // nonzero value.
-             maxBarDurations = Math.Max(originalTraceDuration, originalTraceDuration + (predictedTierDuration - originalTierDuration));
+             double maxBarDurations = Math.Max(originalTraceDuration, originalTraceDuration + (predictedTierDuration - originalTierDuration));
              sbOTier.setBar((int)((nodePair.start *100) / maxBarDurations), (int)((originalTierDuration *100) / maxBarDurations));
              sbPTier.setBar((int)(((nodePair.start) *100) / maxBarDurations), (int)((predictedTierDuration *100 )/ maxBarDurations));
              sbOTrace.setBar(0, (int)((originalTraceDuration*100) / maxBarDurations));
